@@ -1,0 +1,890 @@
+using UnityEngine;
+
+public class seagull_sc : MonoBehaviour {
+	
+	const float	LIM_SU = 9;
+	const float	LIM_SU_RED = 6;
+	const float	LIM_KARADAN = 3;
+
+	const float	XZ_MIN2 = -170;
+	const float	XZ_MAX2 = 170;
+	const float	XZ_MIN = -130;
+	const float	XZ_MAX = 130;
+
+
+	bool	rot_sureci_b;
+	bool	rot_emir_b;
+
+	float	x_max;
+	float	x_min;
+	float	y_max;
+	float	y_min;
+	float	z_max;
+	float	z_min;
+
+	float	rot_nihai_x;
+	float	rot_nihai_y;
+	float	rot_hedef_t;
+	float	rot_dx;
+	float	rot_dy;
+	float	rot_top_x;
+	float	rot_top_y;
+
+	int		mov_mode;
+
+	float	idle_o;
+	float	idle_min_t;
+	float	idle_max_t;
+	float	idle_t;
+	float	idle_c;
+
+	public float	hiz;
+	public float	hiz_c;
+	public float	hiz_t;
+	public float	hiz_min;
+	public float	hiz_max;
+	public float	hiz_min_t;
+	public float	hiz_max_t;
+	public float	hiz_sinirli;
+	public float	rot_t;
+	public float	rot_c;
+	public float	rot_min_t;
+	public float	rot_max_t;
+	public float	rot_denge_o;
+	public float	roty_sertlik;
+	public float	roty_genis_min;
+	public float	roty_genis_max;
+	public float	rot_genis_min;
+	public float	rot_genis_max;
+
+	Renderer	rende;	
+	public bool	expimp;
+
+	private float	bk_c;
+	private float	bk_t;
+	private bool	bk;
+	
+	public Rigidbody	rb;
+
+	public Texture[]	tx;
+	Collider	cldr;
+	Collider	ates_col;
+	int			mode_yilana;
+
+	Vector3		pos;
+
+	bool	don_b;
+	int		mode;
+
+	bool	carpma;
+	float	c_don;
+
+	bool	yavaslatma_b;
+	float	yavaslatma_c;
+
+	Vector3		sonkara_pos;
+	bool		denizde;
+
+	float	rotself_c;
+	float	rotself_t;
+	float	rotself_z;
+	float	rotself_dz;
+
+
+	public float	rot_hiz;
+
+	public float	animmovehiz;
+	public int		mod;
+
+	public int		rot_cy;
+	public float	c;
+	public float	rot_i;
+	public float	rot_iy;
+	public bool		rot_yon;
+	Quaternion		q;
+	float	t_x; 
+	float	t_y;
+	float	t_z;
+	float	c_x;
+	float	c_y;
+	float	c_z;
+	float	ax;
+	float	ay; 
+	float	az;
+	float	vv;
+	float   px;
+	float	py;
+	float	pz;
+	float	lx;
+	float	ly;
+	float	lz;
+	float	cl_x;
+	float	cl_y;
+	float	cl_z;
+	bool	carptidon_b;
+	bool	beyaz_b;
+	float	zor_x;
+	bool	carpzip;
+
+	// aởlama sesleri
+	AudioSource as_1;
+	AudioSource as_2;
+	AudioSource as_3;
+
+	float c_au;
+	float t_au;
+
+	float c_dead;
+
+	// animasyon isimleri
+	string an0;
+	string an1;
+	string an2;
+	string an3;
+	string an4;
+
+	// efekt
+	ParticleSystem	alev_ps;
+	ParticleSystem	patla_ps;
+
+
+	
+	void Start () {
+
+		expimp = true;//exp false, imp true
+
+		rende = this.gameObject.GetComponentInChildren<Renderer>();
+
+		rb = this.gameObject.GetComponent("Rigidbody") as Rigidbody;
+		rb.mass = 0.1F;
+
+		cldr = this.gameObject.GetComponentInChildren<Collider>();
+		
+		pos = transform.position;
+
+		denizde = false;
+		
+		// animasyon isimleri
+		an0 = "inAirDeathGoToFall";
+		an1 = "fly";
+		an2 = "glide";
+		an3 = "groundedDeath";
+		an4 = "swim";
+
+		// efekt
+		ParticleSystem[] ps_temp = this.gameObject.GetComponentsInChildren<ParticleSystem>();
+		alev_ps = ps_temp[0];
+		patla_ps = ps_temp[1];
+
+		// aởlama sesleri
+		AudioSource[] as_temp = this.gameObject.GetComponents<AudioSource>();
+		as_1 = as_temp[0];
+		as_2 = as_temp[1];
+	}
+
+	
+	void LateUpdate () {
+
+
+		
+		if(!Ana.game_b)	{	return;}
+		
+		if(!expimp)	{	return;	}
+
+		if (don_b) {
+			if (rende.isVisible) {
+				DonCoz ();
+			}
+
+			if (mode != 0)
+				return;
+			else
+				DonCoz ();
+		} else {
+				if (mode != 0 && !rende.isVisible) {
+					float DONMA_T;
+					if (mode_yilana == 0 || mode_yilana == 3) {
+						DONMA_T = 0;
+					}
+					if (mode_yilana == 1) {
+						DONMA_T = 5;
+					} else {
+						DONMA_T = Ana.donma2_t;
+					}
+					c_don += Time.deltaTime;
+					if (c_don > DONMA_T) {
+						c_don = 0;
+						Don ();
+						return;
+					}
+				}
+		}
+		
+
+		if (pos.x < XZ_MIN || pos.z < XZ_MIN || pos.x > XZ_MAX || pos.z > XZ_MAX) {
+			denizde = true;
+		} else {
+			denizde = false;
+			sonkara_pos = transform.position;
+		}
+
+		pos = transform.position;
+
+		if (mode != 0) {
+			c_dead = 0;
+			
+			Yilana ();
+			
+			if (mode == 2) {
+				
+				RotKontrol ();
+				Rot ();
+				RotSelf ();
+				
+				hiz_c += Time.deltaTime;
+				if (hiz_c > hiz_t) {
+					hiz_c = 0;
+					hiz_t = Random.Range (hiz_min_t,hiz_max_t);
+					hiz = Random.Range (hiz_min,hiz_max);
+				}
+				
+				MovCtrl ();
+				Mov ();
+				
+				if (carpzip) {
+					rigidbody.AddForce (Vector3.up*80+transform.TransformDirection (Vector3.back*10));
+					transform.position = transform.position+(transform.TransformDirection (Vector3.back*0.5f));
+					transform.position = transform.position+(transform.TransformDirection (Vector3.up*0.5f));
+					carpzip = false;
+					rot_t = rot_c + 0.3f;
+				}
+			}
+		} else {
+			
+			c_dead += Time.deltaTime;
+			if (c_dead > 3.9f) {
+				if (alev_ps.isPlaying)
+					alev_ps.Stop ();
+				patla_ps.Stop ();	
+				Exp();
+				
+			} else if (c_dead > 3.0f) {
+				if (alev_ps.isPlaying) {
+					alev_ps.Stop ();
+					rende.enabled = false;
+					patla_ps.Play ();	
+					if (Ana.Sans (0.5f)) {
+						Ana.as_hurt2.Play ();
+					} else {
+						Ana.as_hurt1.Play ();
+					}
+				}
+			} else {
+				if (!alev_ps.isPlaying) {
+					alev_ps.Play ();
+					Ana.as_puan1.Play();
+				}
+			}
+			
+		}
+		
+		Anim ();
+
+		if (Ana.Aci180(transform.rotation.eulerAngles.z) > 35) {
+			transform.rotation = Quaternion.Euler(transform.rotation.eulerAngles.x,transform.rotation.eulerAngles.y,35);
+		}else if (Ana.Aci180(transform.rotation.eulerAngles.z) < -35) {
+			transform.rotation = Quaternion.Euler(transform.rotation.eulerAngles.x,transform.rotation.eulerAngles.y,-35);
+		}
+		
+		
+		if (mode != 0) {
+			rigidbody.velocity = Vector3.zero;
+			rigidbody.angularVelocity = Vector3.zero;
+		} else {
+			rigidbody.velocity = new Vector3(0,rigidbody.velocity.y*0.99f,0);
+		}
+		
+		if (mode==0) {
+		
+			if (transform.position.y < Ana.su_y+0.2f) {
+				transform.position = new Vector3(transform.position.x,Ana.su_y+0.1f,transform.position.z);
+				rigidbody.velocity = new Vector3(2.3f,0,2.3f); 
+				rigidbody.angularVelocity = new Vector3 (0,3,0);
+			}
+		}
+
+		Au ();
+	}
+
+	private void Yilana() {
+
+		float distance = Vector3.Distance (pos,Ana.aaaaBas.transform.position);
+		
+		if (distance < Ana.yakin_mesa) {
+			mode_yilana = 1;
+			return;
+		}
+
+		if (distance < Ana.kova_mesa) {
+			mode_yilana = 2;
+			return;
+		}
+		
+		if (distance > Ana.uzak_mesa) {
+			mode_yilana = 3;
+			return;
+		}
+		
+		mode_yilana = 0;
+
+	}
+
+	private void RotKontrol () {
+
+		
+		if (bk) {
+			bk_c += Time.deltaTime;
+			if (bk_c > bk_t) {
+				bk_c = 0;
+				bk = false;
+			}
+			return;
+		}
+
+		y_min = Ana.TerH (transform.position.x, transform.position.z) + Ana.kus_min_y;
+		y_max = Ana.su_y + Ana.kus_max_y;
+		
+		if (y_min < Ana.su_y+1) {
+			y_min = Ana.su_y+1;
+		}
+
+		float aci;
+
+		if (transform.position.y<y_min) {
+
+			aci = Random.Range (-rot_genis_max,-rot_genis_min);
+			RotEmirVerEuler (aci,transform.rotation.eulerAngles.y,0.4f);
+
+			bk = true;
+			bk_c = 0;
+			bk_t = 0.5f;
+
+			transform.position = new Vector3(transform.position.x,y_min,transform.position.z);
+
+			return;
+		}
+
+		if (transform.position.y>y_max) {
+
+			aci = Random.Range (rot_genis_min,rot_genis_max);
+			RotEmirVerEuler (aci,transform.rotation.eulerAngles.y,0.4f);
+
+			bk = true;
+			bk_c = 0;
+			bk_t = 0.5f;
+
+			return;
+		}
+		
+		//inanma zosu zonasi
+		if (carpma || pos.x < XZ_MIN2 || pos.z < XZ_MIN2 || pos.x > XZ_MAX2 || pos.z > XZ_MAX2) {
+
+			carpma = false;
+
+			aci = Random.Range (-30,30);
+			float aci2 = Random.Range (120,240);
+			RotEmirVerSagaSolaYukariAsagi (aci,aci2,0.2f);
+
+			bk = true;
+			bk_c = 0;
+			bk_t = 0.3f;
+
+			return;
+
+		}
+
+		//agldan tutma dozu zonasi
+		if (mode_yilana == 1) {
+
+			Vector3 current_pos = pos+transform.TransformDirection(Vector3.forward*0.1f);
+
+			if (Vector3.Distance (current_pos, Ana.aaaaBas.transform.position) < Vector3.Distance (pos, Ana.aaaaBas.transform.position)){
+					
+				aci = Ana.aaaaBas.transform.rotation.eulerAngles.y;
+				int itaci = Random.Range (-75,75);
+				aci += itaci;
+			
+				RotEmirVerEuler(aci,0,0.1f);
+				
+				bk = true;
+				bk_c = 0;
+				bk_t = 0.2f;
+				return;
+				
+			}			
+		}
+
+		//serbest dormeyi gerektiren zona
+		RotSerbest();
+	}
+
+	private void RotSerbest() {
+
+		bool sinir_b = false;
+
+		rot_c += Time.deltaTime;
+		if (pos.x < XZ_MIN || pos.z < XZ_MIN || pos.x > XZ_MAX || pos.z > XZ_MAX) {
+			rot_t = 0.5f;
+			sinir_b = true;
+		}
+		
+		
+		if (rot_c >rot_t) {
+			rot_c = 0;
+			rot_t = Random.Range (rot_min_t,rot_max_t);
+
+			float aci;
+			float aci2;
+
+			if (denizde && Ana.Sans(0.99f)) {
+
+				float uz = Vector3.Distance(pos,sonkara_pos);
+
+				if (uz>3) {
+
+					Quaternion q2 = Quaternion.LookRotation (sonkara_pos - pos);			
+					aci = q2.eulerAngles.y + Random.Range (-60,60);
+					q2 = Quaternion.Euler (q2.eulerAngles.x,aci,q2.eulerAngles.z);
+					
+					RotEmirVerQuad (q2,0.2f);
+
+					return;
+				}
+			}
+
+			float hiz_aci = roty_sertlik*10;
+
+			float aci3 = Random.Range (roty_genis_min,roty_genis_max);
+			if (Ana.Sans (rot_denge_o)) {
+				aci3 *= -1;
+			}
+			aci = aci3;
+
+			aci3 = Random.Range (rot_genis_min,rot_genis_max);
+			if (Ana.Sans (0.5f)) {
+				aci3 *= -1;
+			}
+			aci2 = aci3;
+
+			RotEmirVerSagaSolaYukariAsagi (aci2,aci,hiz_aci);
+		}
+	}
+
+	private void RotEmirVerSagaSolaYukariAsagi (float x, float y, float t) {
+
+		rot_sureci_b = false;
+		rot_nihai_x = x;
+		rot_nihai_y = y;
+		rot_hedef_t = t;
+		rot_emir_b = true;
+		rot_top_x = 0;
+		rot_top_y = 0;
+	}
+
+	private void RotEmirVerQuad (Quaternion q, float t) {
+		
+		rot_sureci_b = false;
+		rot_nihai_x = Ana.Aci180(q.eulerAngles.x - transform.rotation.eulerAngles.x);
+		rot_nihai_y = Ana.Aci180(q.eulerAngles.y - transform.rotation.eulerAngles.y);
+		rot_hedef_t = t;
+		rot_emir_b = true;
+
+	}
+
+	private void RotEmirVerEuler (float x, float y, float t) {
+		
+		rot_sureci_b = false;
+		rot_nihai_x = Ana.Aci180(x - transform.rotation.eulerAngles.x);
+		rot_nihai_y = Ana.Aci180(y - transform.rotation.eulerAngles.y);
+		rot_hedef_t = t;
+		rot_emir_b = true;
+		
+	}
+
+	private void RotSelf() {
+
+		rotself_c += Time.deltaTime;
+		if (rotself_c > rotself_t) {
+			rotself_c = 0;
+			rotself_t = Random.Range (1, 7);
+			rotself_dz = Random.Range (0.05f, 0.75f);
+			rotself_z = Random.Range(0,15);
+			if (Ana.Sans (0.5f)) {
+				rotself_dz = -rotself_dz;
+				rotself_z = -rotself_z;
+			}
+		}
+		if (rotself_dz < 0) {
+			if (Ana.Aci180(transform.rotation.eulerAngles.z) > rotself_z) {
+				transform.rotation = Quaternion.Euler (transform.rotation.eulerAngles.x,transform.rotation.eulerAngles.y,transform.rotation.eulerAngles.z + rotself_dz);
+			}
+		} else {
+			if (Ana.Aci180(transform.rotation.eulerAngles.z) < rotself_z) {
+				transform.rotation = Quaternion.Euler (transform.rotation.eulerAngles.x,transform.rotation.eulerAngles.y,transform.rotation.eulerAngles.z + rotself_dz);
+			}			
+		}
+	}
+
+	private void Rot() {
+
+		if (!rot_sureci_b && rot_emir_b) {
+			rot_emir_b = false;
+			rot_sureci_b = true;
+			rot_top_x = 0;
+			rot_top_y = 0;
+		}
+
+		if (rot_sureci_b) {
+			rot_dx = Time.deltaTime*rot_nihai_x/rot_hedef_t;
+			rot_dy = Time.deltaTime*rot_nihai_y/rot_hedef_t;
+			
+			float kalan1;
+			
+			kalan1 = Mathf.Abs(rot_nihai_x) - Mathf.Abs(rot_top_x);
+			if (kalan1 < Mathf.Abs (rot_dx)) {
+				rot_dx = Mathf.Sign (rot_dx)*kalan1;
+				rot_sureci_b = false;
+			}
+			kalan1 = Mathf.Abs(rot_nihai_y) - Mathf.Abs(rot_top_y);
+			if (kalan1 < Mathf.Abs (rot_dy)) {
+				rot_dy = Mathf.Sign (rot_dy)*kalan1;
+				rot_sureci_b = false;
+			}
+			
+			float aci_x = transform.rotation.eulerAngles.x;
+			float aci_y = transform.rotation.eulerAngles.y;
+			
+			transform.rotation = Quaternion.Euler (aci_x+rot_dx,aci_y+rot_dy,transform.rotation.eulerAngles.z);
+			
+			rot_top_x += rot_dx;
+			rot_top_y += rot_dy;
+		}
+	}
+
+	private void MovCtrl() {
+
+		mov_mode = 0;
+		if (pos.x<XZ_MIN2 || pos.z<XZ_MIN2 || pos.x>XZ_MAX2 || pos.z>XZ_MAX2) {
+			mov_mode = 2;
+			carpma = true;
+			transform.position = new Vector3(transform.position.x*0.99f,transform.position.y,transform.position.z*0.99f);
+			return;
+		}
+
+		
+		if (yavaslatma_b) {
+			mov_mode = 1;
+			yavaslatma_c += Time.deltaTime;
+			
+			if (yavaslatma_c > 0.5f) {
+				yavaslatma_b = false;
+			}
+		}
+		
+	}
+	
+	private void Mov() {
+
+		switch (mov_mode) {
+		case 0:
+
+			float temp_hiz = hiz*1.0f;
+			if (mode_yilana == 1 || mode_yilana == 2 || Ana.ates_kacismasi_b) {
+				temp_hiz = Ana.speedrun*2.5f;
+			}
+			Vector3 temp = transform.position + transform.TransformDirection(Vector3.forward*temp_hiz*Time.deltaTime);
+			transform.position = temp;
+			break;
+		case 1:
+			Vector3 temp2 = transform.position + transform.TransformDirection(Vector3.forward*hiz_sinirli*Time.deltaTime);
+			transform.position = temp2;
+			break;
+		case 2:
+			break;
+		}
+		
+	}
+	
+	
+
+	private void Don() {
+		gameObject.rigidbody.useGravity = false;
+		cldr.isTrigger = true;
+		rigidbody.velocity = new Vector3(0,0,0);
+		rigidbody.angularVelocity = new Vector3(0,0,0);
+		rigidbody.Sleep ();
+		don_b = true;
+
+
+	}
+
+	private void DonCoz() {
+		cldr.isTrigger = false;
+		gameObject.rigidbody.useGravity = true;
+		don_b = false;
+		
+	}
+
+	private void Anim () {
+		
+
+		if (mode == 0) {
+			if (transform.position.y - Ana.TerHLimitsiz(transform.position.x,transform.position.z) < 0.3f) {
+				if (!animation.IsPlaying(an3)) {
+					animation.CrossFade (an3,0.05f);
+				}
+			} else {
+				if (!animation.IsPlaying(an0)) {
+					animation.CrossFade (an0,0.05f);
+				}
+			}
+		} else if (transform.rotation.eulerAngles.x > 1 && !rot_sureci_b && mode_yilana != 1 && mode_yilana != 2) {
+			animation[an2].speed = hiz*0.2f;
+			if (!animation.IsPlaying(an2)) {
+				animation.CrossFade (an2,0.05f);
+			}
+		} else {
+			
+			if (mode_yilana == 1 || mode_yilana == 2 || Ana.ates_kacismasi_b) {
+				animation[an1].speed = hiz*0.5f;
+			} else {
+				animation[an1].speed = hiz*0.2f;
+			}
+			if (!animation.IsPlaying(an1)) {
+				animation.CrossFade (an1,0f);
+			}
+		}
+	}
+
+	private void Au () {
+		if (mode == 0) {
+			if (as_1.isPlaying) {
+				as_1.Stop();
+			}
+			if (as_2.isPlaying) {
+				as_2.Stop();
+			}
+		} else {
+			c_au += Time.deltaTime;
+			if (c_au > t_au) {
+				if (mode_yilana == 1 || mode_yilana == 2 || Ana.ates_kacismasi_b) {
+				as_1.volume = Ana.set_sound;
+				as_2.volume = Ana.set_sound;
+				} else {
+					as_1.volume = Ana.set_sound*0.3f;
+					as_2.volume = Ana.set_sound*0.3f;
+				}
+				c_au = 0;
+				t_au = Random.Range (2.5f,3.6f);
+				if (Ana.Sans(0.5f)) {
+					if (!as_1.isPlaying)
+						as_1.Play();
+				} else {
+					if (!as_2.isPlaying)
+						as_2.Play();
+				}
+			}
+		}
+	}
+
+
+	void OnCollisionEnter(Collision co) {
+		if (co.collider.name[0]=='T') return;
+		string temp = co.collider.name+"12345";
+		char temmp = temp[4];
+		temp = temp.Substring(0,4);
+		if (temp=="kaya") {
+			if ((temmp=='3')||(temmp=='4')||(temmp=='5')) {
+				carpma = true;	
+			} else {
+				carpzip = true;
+				yavaslatma_b = true;
+			}
+		}
+		if (temp=="agac") {
+			carpma = true;
+		}
+		if (temp=="odun") {
+			if (Ana.Sans (0.6f)) {
+				carpzip = true;
+				yavaslatma_b = true;
+			} else {
+				carpma = true;
+			}
+		}
+		if (temp=="muce") {
+			if (Ana.Sans (0.6f)) {
+				carpzip = true;
+				yavaslatma_b = true;
+			} else {
+				carpma = true;
+			}
+		}
+		if (temp=="mant") {
+			if (Ana.Sans (0.6f)) {
+				carpzip = true;
+				yavaslatma_b = true;
+			} else {
+				carpma = true;
+			}
+		}
+		if (carpma) {
+			yavaslatma_b = true;
+		}
+	}
+	
+	
+	void OnTriggerEnter(Collider co) {
+
+		string temp = co + "12345";
+		temp = temp.Substring(0,5);
+		if (temp=="czehi" && mode!=0 ) {
+			mode = 0;
+			Ana.PuanAddZehir(100);
+			
+			if (Ana.gorev_m == 6 || Ana.gorev_m == 0) {
+				Ana.gorev_c++;
+				if (Ana.gorev_c >= Ana.gorev_h) {
+					Ana.LevelOk ();
+				}
+			}
+		}
+	}
+
+	
+	private void  Exp() {
+		
+		expimp = false;
+		animation.Stop();
+
+		gameObject.transform.position = new Vector3(0,1234567,0);
+		
+		gameObject.rigidbody.useGravity = false;
+		cldr.isTrigger = true;
+		cldr.enabled = false;
+		rigidbody.velocity = new Vector3(0,0,0);
+		rigidbody.angularVelocity = new Vector3(0,0,0);
+		rigidbody.Sleep ();
+		
+	}
+
+
+	void Imp (uint renk_zorluk) {
+
+		uint ind = renk_zorluk/1000;
+		uint ind2 = renk_zorluk%1000;
+
+		if ((Ana.levs[ind].avlar[ind2].renk == 2)||(Ana.levs[ind].avlar[ind2].renk == 3)) {
+			beyaz_b = true;
+		} else {
+			beyaz_b = false;
+		}
+
+		rende.material.mainTexture = tx[Ana.levs[ind].avlar[ind2].renk];
+		rende.enabled = true;
+		
+
+		cldr.enabled = true;
+
+		cldr.isTrigger = false;
+		gameObject.rigidbody.useGravity = true;
+
+		expimp = true;
+		denizde = false;
+
+
+		carpma = false;
+		don_b = false;
+		mode = 2;
+
+		hiz_sinirli = 1;
+
+		mov_mode = 0;
+
+		idle_o = 0.8f;
+		idle_min_t = 0.5f;
+		idle_max_t = 1f;
+
+		float temp;
+		float hedef;
+		float zor = Ana.man_zorluk + 0.5f;
+		
+		temp = Ana.levs[ind].avlar[ind2].hiz_p;
+		hedef = zor*temp;
+		if (hedef > 1) hedef = 1;
+		
+		hiz_min_t = 0.5f + 2f*(1-hedef);
+		hiz_max_t = hiz_min_t*4;
+		hiz_t = 1f;
+
+		
+		temp =Ana.levs[ind].avlar[ind2].hiz_v;
+		hedef = zor*temp;		
+		if (hedef > 1) hedef = 1;
+	
+		hiz_min = (0.6f + 0.7f*hedef)*Ana.speedrun;
+		hiz_max = hiz_min*1.5f;
+		hiz = Ana.speedrun;
+
+
+
+
+
+		temp = Ana.levs[ind].avlar[ind2].rot_p;
+		hedef = zor*temp;
+		if (hedef > 1) hedef = 1;
+
+		rot_min_t = 0.1f + 0.5f*(1-hedef);
+		rot_max_t = rot_min_t*3;
+		rot_t = 1f;
+		
+
+		temp = Ana.levs[ind].avlar[ind2].rot_t;
+		hedef = zor*temp;
+		if (hedef > 1) hedef = 1;
+
+		roty_sertlik = 0.1f + 1.9f*(1-hedef);
+		roty_sertlik *= 0.1f;
+		
+		temp = Ana.levs[ind].avlar[ind2].rot_y;
+		hedef = zor*temp;
+		if (hedef > 1) hedef = 1;
+
+		roty_genis_min = 5 + 17*hedef;
+		roty_genis_max = roty_genis_min*4;
+
+		temp = Ana.levs[ind].avlar[ind2].rot_o;
+		rot_denge_o = 0.1f + 0.8f*(1-temp);
+		
+		temp = Ana.levs[ind].avlar[ind2].ekA;
+		hedef = zor*temp;
+		if (hedef > 1) hedef = 1;
+
+		rot_genis_min = 1 + 7*hedef;
+		rot_genis_max = rot_genis_min*4;
+
+		temp = Ana.levs[ind].avlar[ind2].ekB;
+		hedef = zor*temp;
+		if (hedef > 1) hedef = 1;
+
+		zor_x = hedef;
+		
+		
+		if (alev_ps.isPlaying)
+			alev_ps.Stop ();
+		if (patla_ps.isPlaying)	
+			patla_ps.Stop ();
+		
+	}
+
+}

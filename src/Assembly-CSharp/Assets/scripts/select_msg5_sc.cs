@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class select_msg5_sc : MonoBehaviour {
+
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	
+	void OnClick() {
+		NGUITools.SetActive (Ana.sprite_select_msg5.gameObject, false);
+		Ana.m9_b = false;
+	}
+	
+	
+}

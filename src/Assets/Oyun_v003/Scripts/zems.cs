@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class zems : MonoBehaviour {
+    public Texture[]tx;
+}

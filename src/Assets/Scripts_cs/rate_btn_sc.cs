@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class rate_btn_sc : MonoBehaviour
+{
+	// Use this for initialization
+	void Start ()
+    {
+        
+	}
+	
+	// Update is called once per frame
+	void Update ()
+    {
+        
+    }
+
+    void OnClick()
+    {
+
+    }
+}

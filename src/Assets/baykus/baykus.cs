@@ -1,0 +1,886 @@
+using UnityEngine;
+
+public class baykus_sc : MonoBehaviour
+{
+	private const float LIM_SU = 9.0f;
+	private const float LIM_SU_RED = 6.0f;
+	private const float LIM_KARADAN = 3.0f;
+
+	private const float XZ_MIN2 = -170;
+	private const float XZ_MAX2 = 170;
+
+	private const float XZ_MIN = -130;
+	private const float XZ_MAX = 130;
+
+
+	private bool rot_sureci_b = false;
+	private bool rot_emir_b = false;
+
+	private float x_max;
+	private float x_min;
+	private float y_max;
+	private float y_min;
+	private float z_max;
+	private float z_min;
+	
+
+	private float rot_nihai_x;
+	private float rot_nihai_y;
+	private float rot_hedef_t;
+	float rot_dx;
+	float rot_dy;
+	float rot_top_x;
+	float rot_top_y;
+
+	private int mov_mode;
+
+	private float idle_o;
+	private float idle_min_t;
+	private float idle_max_t;
+	private float idle_t;
+	private float idle_c;
+
+	public float hiz;
+	public float hiz_c;
+	public float hiz_t;
+	public float hiz_min;
+	public float hiz_max;
+	public float hiz_min_t;
+	public float hiz_max_t;
+	public float hiz_sinirli;
+
+	public float rot_t;
+	public float rot_c;
+	
+	public float rot_min_t;
+	public float rot_max_t;
+
+	public float rot_denge_o;
+	public float roty_sertlik;//Ne sıklıkta yön değiştirsin.
+	public float roty_genis_min;
+	public float roty_genis_max;
+	public float rot_genis_min;
+	public float rot_genis_max;
+
+	private Renderer rende;
+	public bool expimp = true; //Calısır kod parçası mı?
+	private float bk_c;
+	private float bk_t;
+	private bool bk;
+	public Rigidbody rb;
+	public Texture[] tx;
+	private Collider cldr;
+	private Collider ates_col;
+	private int mode_yilana;//Yılan yakın olsun yada olmasın 
+	private Vector3 pos;
+	private bool don_b;
+	private int mode = 0;
+	private bool carpma;
+	private float c_don;
+	private bool yavaslatma_b = false;
+	private float yavaslatma_c;
+
+	private Vector3 sonkara_pos;
+	private bool denizde;
+
+	private float rotself_c;
+	private float rotself_t;
+	private float rotself_z;
+	private float rotself_dz;
+
+	public float rot_hiz;
+	public float animmovehiz;
+	public int mod;
+	public int rot_cy;
+	public float c;
+	public float rot_i;
+	public float rot_iy;
+	public bool rot_yon;
+
+	private Quaternion q;
+	private float t_x;
+	private float t_y;
+	private float t_z;
+	private float c_x;
+	private float c_y;
+	private float c_z;
+	private float ax;
+	private float ay;
+	private float az;
+	private float vv;
+	private float px;
+	private float py;
+	private float pz;
+	private float lx;
+	private float ly;
+	private float lz;
+	private float cl_x;
+	private float cl_y;
+	private float cl_z;
+	private bool carptidon_b;
+
+
+	private bool beyaz_b;
+	private float zor_x;
+
+	private bool carpzip = false;
+	private AudioSource as_1;
+	private AudioSource as_2;
+	private AudioSource as_3;
+	private float c_au;
+	private float t_au;
+
+
+	private float c_dead;
+	private string an0;
+	private string an1;
+	private string an2;
+	private string an3;
+	private string an4;
+	private ParticleSystem alev_ps;
+	private ParticleSystem patla_ps;
+
+	private void Start() 
+	{
+		expimp = true;
+
+		rende = gameObject.GetComponentInChildren<Renderer>();
+		rb = gameObject.GetComponent("Rigidbody") as Rigidbody;
+		rb.mass = 0.1f;
+		cldr = gameObject.GetComponentInChildren<Collider>();
+		pos = transform.position;
+		denizde = false;
+		an0 = "inAirDeathGoToFall"; //Yerçekimi altında
+		an1 = "flyNormal"; //Uçuyor
+		an2 = "glideNormal"; //Süzülüyor
+		an3 = "deathFloor";
+		an4 = "swim";
+
+		ParticleSystem[] ps = gameObject.GetComponentsInChildren<ParticleSystem>();
+		alev_ps = ps[0];
+		patla_ps = ps[1];
+
+		AudioSource[] asol = gameObject.GetComponents<AudioSource>();
+		as_1 = asol[0];
+		as_2 = asol[1];
+
+	}
+
+
+
+	private void LateUpdate()
+	{
+		if(Ana.game_b == false)
+		{
+			return;
+		}
+
+		if(expimp == false)
+		{
+			return;
+		}
+
+		if(don_b == true)
+		{
+			if(rende.isVisible == true)
+			{
+				DonCoz();
+			}
+
+			if(mode != 0)
+			{
+				return;
+			}
+
+			DonCoz();
+		}else
+		{
+			if(mode == 0 || rende.isVisible == true)
+			{
+			}else //Diriyse
+			{
+			float c = 0;
+			if(mode_yilana == 0 || mode_yilana == 3){c = 0f;}
+			if(mode_yilana == 1){c = 5;}else{c = Ana.donma2_t;}
+
+			c_don += Time.deltaTime;
+			if(c_don > c)
+				{
+				c_don = 0;
+				Don();
+				return;
+				}
+			}
+		}
+
+		
+		if(pos.x < XZ_MIN || pos.z < XZ_MIN || pos.x > XZ_MAX || pos.z > XZ_MAX)
+		{
+			denizde = true;
+		}else
+		{
+			denizde = false;
+			sonkara_pos = transform.position;
+		}
+
+		pos = transform.position;
+
+		if(mode != 0)
+		{
+			c_dead = 0;
+
+			Yilana();
+			if(mode == 2)
+			{
+			RotKontrol();
+			Rot();
+			RotSelf();
+
+			hiz_c += Time.deltaTime;
+			if(hiz_c > hiz_t)
+				{
+				hiz_c = 0;
+				hiz_t = Random.Range(hiz_min_t, hiz_max_t);
+				hiz = Random.Range(hiz_min, hiz_max);
+				}
+			MovCtrl();
+			Mov();
+
+			if(carpzip == true)
+			{
+			rigidbody.AddForce(Vector3.up * 80 + transform.TransformDirection(Vector3.back * 10));
+			transform.position += transform.TransformDirection(Vector3.back * 0.5f);
+			transform.position += transform.TransformDirection(Vector3.up * 0.5f);
+			carpzip = false;
+			rot_t = rot_c + 0.3f;
+			}
+			}
+	
+		}else
+		{
+			c_dead += Time.deltaTime;
+			if(c_dead > 3.9f)
+			{
+			if(alev_ps.isPlaying == true){alev_ps.Stop();}
+			patla_ps.Stop();
+			Exp();
+			}else if(c_dead > 3f)
+			{
+			if(alev_ps.isPlaying == true)
+				{
+				alev_ps.Stop();				
+				rende.enabled = false;//Sadece sonundaki patlama partikülü gözüksün.
+
+				patla_ps.Play();
+				if(Ana.Sans(0.5f) == true)
+					{
+					Ana.as_hurt2.Play();
+					}else
+					{
+					Ana.as_hurt1.Play();
+					}
+				}
+			}else
+			{
+				if(alev_ps.isPlaying == false)
+				{
+				alev_ps.Play();
+				Ana.as_puan1.Play();
+				}
+			}
+		}
+
+		Anim();
+
+		if(Ana.Aci180(transform.rotation.eulerAngles.z) > 35)
+			{
+			transform.rotation = Quaternion.Euler(transform.rotation.eulerAngles.x, transform.rotation.eulerAngles.y, 35);
+			}else if(Ana.Aci180(transform.rotation.eulerAngles.z) < -35)
+			{
+			transform.rotation = Quaternion.Euler(transform.rotation.eulerAngles.x, transform.rotation.eulerAngles.y, -35);
+			}
+
+		if(mode != 0)
+		{
+		rigidbody.velocity = Vector3.zero;
+		rigidbody.angularVelocity = Vector3.zero;
+		}else
+		{
+		rigidbody.velocity = new Vector3(0, rigidbody.velocity.y * 0.99f, 0);
+		}
+	
+		if(mode == 0)
+		{
+		   
+			if(transform.position.y < Ana.su_y + 0.2f)
+			{
+			transform.position = new Vector3(transform.position.x, Ana.su_y + 0.1f, transform.position.z);
+			rigidbody.velocity = new Vector3(2.3f, 0, 2.3f);
+			rigidbody.angularVelocity = new Vector3(0, 3, 0);
+			}
+		}
+
+		Au();
+
+
+	}
+
+	private void Yilana()
+	{
+	//yakınlık ve uzaklık hesaplanıyor
+	float c = Vector3.Distance(pos, Ana.aaaaBas.transform.position);
+	if(c < Ana.yakin_mesa)
+		{
+		mode_yilana = 1; //1 yakında
+		}else if(c < Ana.kova_mesa)
+		{
+		mode_yilana = 2; //2 orta
+		}else if(c > Ana.uzak_mesa)
+		{
+		mode_yilana = 3; //uzak
+		}else
+		{
+		mode_yilana = 0; //farketmez
+		}
+
+	}
+
+	private void RotKontrol()
+	{
+		if(bk == true)
+		{
+		bk_c += Time.deltaTime;
+		if(bk_c > bk_t)
+			{
+			bk_c = 0;
+			bk = false;
+			}
+		return;
+		}
+
+		y_min = Ana.TerH(transform.position.x, transform.position.z) + Ana.kus_min_y;
+		y_max = Ana.su_y + Ana.kus_max_y;
+		if(y_min < Ana.su_y + 1)
+		{
+		y_min = Ana.su_y + 1;
+		}
+
+		if(transform.position.y < y_min)
+			{
+			float c = Random.Range(-rot_genis_max, -rot_genis_min); 
+			RotEmirVerEuler(c, transform.rotation.eulerAngles.y, 0.4f);
+			bk = true;
+			bk_c = 0;
+			bk_t = 0.5f;//Çok dönmesin, kırpınmasın
+			transform.position = new Vector3(transform.position.x, y_min, transform.position.z);
+			}else if(transform.position.y > y_max)
+			{
+			float c = Random.Range(rot_genis_min, rot_genis_max); 
+			RotEmirVerEuler(c, transform.rotation.eulerAngles.y, 0.4f);
+			bk = true;
+			bk_c = 0;
+			bk_t = 0.5f;//Çok dönmesin, kırpınmasın
+			}else if(carpma == true)
+			{
+			carpma = false;
+			float ex = Random.Range(-30, 30);
+			float ey = Random.Range(120, 240); 
+			RotEmirVerSagaSolaYukariAsagi(ex, ey, 0.2f);
+			bk = true;
+			bk_c = 0;
+			bk_t = 0.3f;
+			}else if(pos.x < XZ_MIN2 || pos.z < XZ_MIN2 || pos.x > XZ_MAX2 || pos.z > XZ_MAX2)
+			{
+			float ex = Random.Range(-30, 30);
+			float ey = Random.Range(120, 240); 
+			RotEmirVerSagaSolaYukariAsagi(ex, ey, 0.2f);
+			bk = true;
+			bk_c = 0;
+			bk_t = 0.3f;
+			}else
+			{
+				if(mode_yilana == 1)
+				{
+				Vector3 v = pos + transform.TransformDirection(Vector3.forward * 0.1f);
+				if(Vector3.Distance(v, Ana.aaaaBas.transform.position) < Vector3.Distance(pos, Ana.aaaaBas.transform.position))
+				{
+				float c = Ana.aaaaBas.transform.rotation.eulerAngles.y;
+				float c1 = Random.Range(-75, 75);
+				c += c1;
+				RotEmirVerEuler(c, 0, 0.1f);
+				bk = true;
+				bk_c = 0;
+				bk_t = 0.2f;
+				}else
+				{
+				RotSerbest();	
+				}
+				}else
+				{
+				RotSerbest();
+				}
+			}
+
+	}
+
+	private void RotSerbest()
+	{
+ 	bool dol_b = false;
+	rot_c += Time.deltaTime;
+
+	if(pos.x < XZ_MIN || pos.z < XZ_MIN || pos.x > XZ_MAX || pos.z > XZ_MAX)
+		{
+		dol_b = true;
+		rot_t = 0.5f; //Daha dengeli dönmesi için sık aralıkla değiştiriyoruz.
+		}
+	
+	if(rot_c > rot_t)
+		{
+		rot_c = 0;
+		rot_t = Random.Range(rot_min_t, rot_max_t);
+
+		if(denizde == true && Ana.Sans(0.99f) == true)
+		{
+		float d = Vector3.Distance(pos, sonkara_pos);
+		if(d > 3f)
+			{
+			Quaternion rot = Quaternion.LookRotation(sonkara_pos - pos);
+	        d = rot.eulerAngles.y + Random.Range(-60, 60);
+			rot = Quaternion.Euler(rot.eulerAngles.x, d, rot.eulerAngles.z);
+
+			RotEmirVerQuad(rot, 0.2f);
+			return; //Kodlama sırası önemli.
+			}
+		}
+
+
+
+		float f;		
+		float v = roty_sertlik * 10f;
+		float rotYOran = Random.Range(roty_genis_min, roty_genis_max);
+		if(Ana.Sans(rot_denge_o) == true){rotYOran *= -1;}
+
+		f = rotYOran;
+
+		rotYOran = Random.Range(rot_genis_min, rot_genis_max);
+		if(Ana.Sans(0.5f) == true){rotYOran *= -1;}
+		
+		RotEmirVerSagaSolaYukariAsagi(rotYOran, f, v);
+
+		}
+
+		
+	
+	}
+
+	private void RotEmirVerSagaSolaYukariAsagi(float x, float y, float t)
+	{
+	rot_sureci_b = false;
+	rot_nihai_x = x;
+	rot_nihai_y = y;
+	rot_hedef_t = t;
+	rot_emir_b = true;
+
+	rot_top_x = 0;
+	rot_top_y = 0;
+	}
+
+	private void RotEmirVerQuad(Quaternion q, float t)
+	{
+	rot_sureci_b = false;
+	rot_nihai_x = Ana.Aci180(q.eulerAngles.x - transform.rotation.eulerAngles.x);
+	rot_nihai_y = Ana.Aci180(q.eulerAngles.y - transform.rotation.eulerAngles.y);
+	rot_hedef_t = t;
+	rot_emir_b = true;
+	}
+
+	private void RotEmirVerEuler(float x, float y, float t)
+	{
+	rot_sureci_b = false;
+	rot_nihai_x = Ana.Aci180(x - transform.rotation.eulerAngles.x);
+	rot_nihai_y = Ana.Aci180(y - transform.rotation.eulerAngles.y);
+	rot_hedef_t = t;
+	rot_emir_b = true;
+	}
+
+	private void RotSelf()
+	{
+	rotself_c += Time.deltaTime;
+
+		if(rotself_c > rotself_t)
+			{
+			rotself_c = 0;
+			rotself_t = Random.Range(1, 7);
+			rotself_dz = Random.Range(0.05f, 0.75f);
+			rotself_z = Random.Range(0, 15);
+			if(Ana.Sans(0.5f) == true)
+				{
+				rotself_dz *= -1;
+				rotself_z *= -1;
+				}
+			}
+
+		
+		if(rotself_dz < 0f)
+			{
+			if(Ana.Aci180(transform.rotation.eulerAngles.z) > rotself_z)
+				{
+				transform.rotation = Quaternion.Euler(transform.rotation.eulerAngles.x, transform.rotation.eulerAngles.y, transform.rotation.eulerAngles.z + rotself_dz);
+			    }
+			}else
+			{
+			if(Ana.Aci180(transform.rotation.eulerAngles.z) < rotself_z)
+				{
+				transform.rotation = Quaternion.Euler(transform.rotation.eulerAngles.x, transform.rotation.eulerAngles.y, transform.rotation.eulerAngles.z + rotself_dz);
+				}
+			}
+	}
+
+	private void Rot()
+	{
+	if(rot_sureci_b == false && rot_emir_b == true)
+	{
+	rot_emir_b = false;
+	rot_sureci_b = true;
+	rot_top_x = 0;
+	rot_top_y = 0;
+	}
+
+	if(rot_sureci_b == true)
+	{
+	rot_dx = Time.deltaTime * rot_nihai_x / rot_hedef_t;
+	rot_dy = Time.deltaTime * rot_nihai_y / rot_hedef_t;
+
+	float y = Mathf.Abs(rot_nihai_x) - Mathf.Abs(rot_top_x);
+	if(y < Mathf.Abs(rot_dx))
+		{
+		rot_dx = Mathf.Sign(rot_dx) * y;
+		rot_sureci_b = false;
+		}
+
+	y = Mathf.Abs(rot_nihai_y) - Mathf.Abs(rot_top_y);
+	if(y < Mathf.Abs(rot_dy))
+		{
+		rot_dy = Mathf.Sign(rot_dy) * y;
+		rot_sureci_b = false;
+		}
+
+	
+	float cp = transform.rotation.eulerAngles.x;
+	float cc = transform.rotation.eulerAngles.y;
+
+	transform.rotation = Quaternion.Euler(cp + rot_dx, cc + rot_dy, transform.rotation.eulerAngles.z);
+
+	rot_top_x += rot_dx;
+	rot_top_y += rot_dy;
+
+	}
+
+	}
+
+	private void MovCtrl()
+	{
+	mov_mode = 0;
+	if(pos.x < XZ_MIN2 || pos.z < XZ_MIN2 || pos.x > XZ_MAX2 || pos.z > XZ_MAX2)
+		{
+		mov_mode = 2;
+		carpma = true;
+		transform.position = new Vector3(transform.position.x * 0.99f, transform.position.y, transform.position.z * 0.99f);
+		}else
+		{
+		if(yavaslatma_b == true)
+			{
+			mov_mode = 1;
+			yavaslatma_c += Time.deltaTime;
+			if(yavaslatma_c > 0.5f)
+				{
+				yavaslatma_b = false;
+				}
+
+			}
+		}
+	}
+
+	private void Mov()
+	{
+	switch(mov_mode)
+	{
+	case 0:
+	Vector3 v;
+
+	float uctuVeriHiz = (hiz) * 1f;
+	if(mode_yilana == 1 || mode_yilana == 2 || Ana.ates_kacismasi_b == true)
+		{
+		uctuVeriHiz = Ana.speedrun * 2.5f;
+		}
+	v = transform.position + transform.TransformDirection(Vector3.forward * uctuVeriHiz * Time.deltaTime); 
+	transform.position = v;
+	break;
+	case 1:
+	Vector3 v1;
+	v1 = transform.position + transform.TransformDirection(Vector3.forward * hiz_sinirli * Time.deltaTime); 
+	transform.position = v1;
+	break;
+	case 2: //geryidönüyor
+	break;
+	}
+	}
+
+
+
+	private void Don()
+	{
+	gameObject.rigidbody.useGravity = false;
+	cldr.isTrigger = true;
+	rigidbody.velocity = new Vector3(0, 0, 0);
+	rigidbody.angularVelocity = new Vector3(0, 0, 0);
+	rigidbody.Sleep();
+	don_b = true;
+	}
+
+	private void DonCoz()
+	{
+	cldr.isTrigger = false;
+	gameObject.rigidbody.useGravity = true;
+	don_b = false;
+	}
+
+	private void Anim()
+	{
+	if(mode == 0)
+		{
+		if(transform.position.y - Ana.TerHLimitsiz(transform.position.x,  transform.position.z) < 0.3f)
+		{
+	   if(animation.IsPlaying(an3) == false)
+		{
+		animation.CrossFade(an3, 0.05f);
+		}
+		}else
+		{
+		if(animation.IsPlaying(an0) == false)
+			{
+			animation.CrossFade(an0, 0.05f);
+			}
+		}
+		}else if(transform.rotation.eulerAngles.x > 1 && rot_sureci_b == false && mode_yilana != 1 && mode_yilana != 2)
+		{
+			animation[an2].speed = hiz * 0.2f;
+			if(animation.IsPlaying(an2) == false)
+				{
+				animation.CrossFade(an2, 0.05f);
+				}
+
+		}else
+		{
+		if(mode_yilana == 1 || mode_yilana == 2 || Ana.ates_kacismasi_b == true)
+		{
+		animation[an1].speed = hiz * 0.5f;
+		}else
+		{
+		animation[an1].speed = hiz * 0.2f;
+		}
+
+		if(animation.IsPlaying(an1) == false)
+			{
+			animation.CrossFade(an1, 0);
+			}
+		}
+	}
+
+	private void Au()
+	{
+	if(mode == 0)
+	{
+	if(as_1.isPlaying == true){as_1.Stop();} //Tüm sesler dusunce kuşun sesi kesiliyor...
+	if(as_2.isPlaying == true){as_2.Stop();}
+	}else
+	{
+	c_au += Time.deltaTime;
+
+	if(c_au > t_au)
+		{
+		if(mode_yilana == 1 || mode_yilana == 2 || Ana.ates_kacismasi_b == true)
+		{
+		as_1.volume = Ana.set_sound;
+		as_2.volume = Ana.set_sound;
+		}else
+		{
+		as_1.volume = Ana.set_sound * 0.3f;
+		as_2.volume = Ana.set_sound * 0.3f;
+		}
+
+
+		c_au = 0;
+		t_au = Random.Range(2.1f, 5.6f);
+		if(Ana.Sans(0.5f) == true)
+			{
+			if(as_1.isPlaying == false){as_1.Play();}
+			}else
+			{
+			if(as_2.isPlaying == false){as_2.Play();}
+			}
+		}
+
+	}
+
+
+
+
+	
+	}
+
+	void OnCollisionEnter(Collision co) 
+	{
+	if(co.collider.name[0] == 'T')
+	{
+	return; 
+	}
+
+	string s = co.collider.name + "12345";
+	char c = s[4];
+	s = s.Substring(0, 4);
+	if(s == "kaya")
+	{
+		if(c == '3' || c == '4' || c == '5')
+			{
+			carpma = true;
+			}else
+			{
+			carpzip = true;
+			yavaslatma_b = true;
+			}
+	}else if(s == "agac")
+	{
+	carpma = true;
+	}else if(s == "odun" || s == "muce" || s == "mant")
+	{
+		if(Ana.Sans(0.6f) == true)
+		{
+		carpzip = true;
+		yavaslatma_b = true;
+		}else
+		{
+		carpma = true;
+		}
+	}
+
+	if(carpma == true)
+	{
+	yavaslatma_b = true;
+	}
+	}
+
+	void OnTriggerEnter(Collider co) 
+	{
+	string s = co + "12345";
+	s = s.Substring(0, 5);
+	if(s == "czehi" && mode != 0)
+	{
+	mode = 0;
+	Ana.PuanAddZehir(100);
+
+	if(Ana.gorev_m == 1 || Ana.gorev_m == 0)
+		{
+		Ana.gorev_c++;
+		if(Ana.gorev_c >= Ana.gorev_h)
+			{
+			Ana.LevelOk();
+			}
+		}
+	}
+	}
+
+	private void Exp()
+	{
+	expimp = false;
+	animation.Stop();
+
+	gameObject.transform.position = new Vector3(0, 1234567, 0);
+	gameObject.rigidbody.useGravity = false;
+	cldr.isTrigger = true;
+	cldr.enabled = false;
+	rigidbody.velocity = new Vector3(0, 0, 0);
+	rigidbody.angularVelocity = new Vector3(0, 0, 0);
+	rigidbody.Sleep();
+	}
+
+	
+	private void Imp(uint renk_zorluk)
+	{
+	uint l = renk_zorluk / 1000;
+	uint d = renk_zorluk % 1000;
+
+	if(Ana.levs[l].avlar[d].renk == 2 || Ana.levs[l].avlar[d].renk == 3){beyaz_b = true;}else{beyaz_b = false;}
+	rende.material.mainTexture = tx[Ana.levs[l].avlar[d].renk];
+	rende.enabled = true;
+	cldr.enabled = true;
+	cldr.isTrigger = false;
+	gameObject.rigidbody.useGravity = true;
+	expimp = true;
+
+	denizde = false;
+	carpma = false;
+	don_b = false;
+	mode = 2;
+
+	hiz_sinirli = 1f; 
+	mov_mode = 0;
+
+	idle_o = 0.8f;
+	idle_min_t = 0.5f;
+	idle_max_t = 1f;
+
+	float v;
+	float aaa;
+	float manz = Ana.man_zorluk + 0.5f;
+	
+	v = Ana.levs[l].avlar[d].hiz_p;
+	aaa = manz * v; if(aaa > 1){aaa = 1;}
+	hiz_min_t = 0.5f + 2.0f * (1f - aaa);
+	hiz_max_t = hiz_min_t * 4;
+	hiz_t = 1;
+
+	v = Ana.levs[l].avlar[d].hiz_v;
+	aaa = manz * v; if(aaa > 1){aaa = 1;}
+	hiz_min = (0.6f + 0.7f * aaa) * Ana.speedrun;
+	hiz_max = hiz_min * 1.5f;
+	hiz = Ana.speedrun;
+
+
+	v = Ana.levs[l].avlar[d].rot_p;
+	aaa = manz * v; if(aaa > 1){aaa = 1;}
+	rot_min_t = 0.1f + 0.5f * (1f - aaa);
+	rot_max_t = rot_min_t * 3;
+	rot_t = 1;	
+
+	v = Ana.levs[l].avlar[d].rot_t;
+	aaa = manz * v; if(aaa > 1){aaa = 1;}
+	roty_sertlik = 0.1f + 1.9f * (1f - aaa);
+	roty_sertlik *= 0.1f;
+
+
+	v = Ana.levs[l].avlar[d].rot_y;
+	aaa = manz * v; if(aaa > 1){aaa = 1;}
+	roty_genis_min = 5f + 17 * aaa;
+	roty_genis_max = roty_genis_min * 4;	
+
+	v = Ana.levs[l].avlar[d].rot_o;
+	rot_denge_o = 0.1f + 0.8f * (1f - v);
+
+	v = Ana.levs[l].avlar[d].ekA;
+	aaa = manz * v; if(aaa > 1){aaa = 1;}
+	rot_genis_min = 1f + 7 * aaa;
+	rot_genis_max = rot_genis_min * 4;	
+
+	
+	v = Ana.levs[l].avlar[d].ekB;
+	aaa = manz * v; if(aaa > 1){aaa = 1;}
+	zor_x = aaa;
+
+	if(alev_ps.isPlaying == true){alev_ps.Stop();}
+	if(patla_ps.isPlaying == true){patla_ps.Stop();}
+	
+
+	}
+
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+ 
+public class rek4_l_sc : MonoBehaviour 
+{
+	private UILabel uit;
+	int gameno;
+	
+	void Start() 
+	{
+		uit=transform.gameObject.GetComponent<UILabel>();
+	}
+	void Update() 
+	{
+	gameno=Ana.rek4_no;	
+	uit.text=Ana.mygames_labels[gameno];
+	}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+ 
+public class rek5_t_sc : MonoBehaviour 
+{
+	private UITexture uit;
+	int gameno;
+	
+	void Start() 
+	{
+		uit=transform.gameObject.GetComponent<UITexture>();
+	}
+	void Update() 
+	{
+	gameno=Ana.rek5_no;	
+	uit.mainTexture=Ana.mygames_texs[gameno];
+	}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+ 
+public class rek7_t_sc : MonoBehaviour 
+{
+	private UITexture uit;
+	int gameno;
+	
+	void Start() 
+	{
+		uit=transform.gameObject.GetComponent<UITexture>();
+	}
+	void Update() 
+	{
+	gameno=Ana.rek7_no;	
+	uit.mainTexture=Ana.mygames_texs[gameno];	
+	}
+}

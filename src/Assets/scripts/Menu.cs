@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public static class Menu
+{
+  public static void Baslat()
+  {
+
+  }
+}

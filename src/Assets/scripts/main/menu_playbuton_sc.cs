@@ -1,0 +1,36 @@
+using UnityEngine;
+
+public class menu_playbuton_sc : MonoBehaviour
+{
+
+    public menu_playbuton_sc()
+    {
+    }
+
+	// Use this for initialization
+	void Start()
+	{
+	
+	}
+	
+	// Update is called once per frame
+	void Update()
+	{
+	
+	}
+
+    
+
+
+    void OnClick()
+    {
+        Ana.as_click1.Play();
+
+        Ana.m = 4;
+        Ana.re_b = true;
+        Ana.m4a = 0;
+      
+    }
+
+
+}

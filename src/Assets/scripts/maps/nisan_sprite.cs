@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class nisan_sprite : MonoBehaviour
+{
+    public nisan_sprite()
+    {
+    }
+
+	// Use this for initialization
+	void Start()
+	{
+        Ana.sprite_nisan = this.gameObject;
+	}
+	
+	// Update is called once per frame
+	void Update()
+	{
+	
+	}
+}

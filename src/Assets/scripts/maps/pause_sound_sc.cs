@@ -1,0 +1,41 @@
+using UnityEngine;
+
+public class pause_sound_sc : MonoBehaviour
+{
+    public pause_sound_sc()
+    {
+    }
+
+	// Use this for initialization
+	void Start()
+	{
+
+	}
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+
+    public void Degisti()
+    {
+        UISlider z = this.gameObject.GetComponentInChildren<UISlider>();
+
+        Ana.set_sound = z.value;
+
+        Ana.Slider_sound_sets.value = z.value;
+
+        Ana.SetSound();
+
+        Ana.pause_set_b = true;
+
+    }
+
+
+    public void Tiklandi()
+    {
+        Ana.as_click1.Play();
+
+    }
+}

@@ -1,0 +1,4 @@
+public  enum AndroidCameraImageFormat {
+		JPG = 0,
+		PNG = 1
+} 

@@ -1,0 +1,726 @@
+using UnityEngine;
+
+public class eagle_sc : MonoBehaviour {
+
+	const float LIM_SU		=	9;
+	const float LIM_SU_RED	=	6;
+	const float LIM_KARADAN	=	3;
+	
+	const float XZ_MIN2		=	-170;
+	const float XZ_MAX2		=	170;
+	
+	const float XZ_MIN		=	-130;
+	const float XZ_MAX		=	130;
+	
+	bool 		rot_sureci_b;
+	bool 		rot_emir_b;
+
+	float	 	x_max, x_min, y_max, y_min, z_max, z_min;
+	float 		rot_nihai_x,	rot_nihai_y,		rot_hedef_t;
+	float		rot_dx;				float		rot_dy;
+	float 		rot_top_x,		rot_top_y;
+	int			mov_mode;
+
+	float		idle_o,			idle_min_t,			idle_max_t,			idle_t,		idle_c;
+	Renderer 	rende;
+	public bool	expimp;
+	float		bk_c,			bk_t;					bool				bk;
+	public Rigidbody		rb;
+	public Texture[]		tx;
+	Collider				cldr;
+	Collider				ates_col;
+	int						mode_yilana;
+	Vector3 				pos;
+	float					c_don;
+
+
+	void Start(){
+		expimp			=	true;	
+		rende 			= 	gameObject.GetComponentInChildren<Renderer>();
+		rb				=	gameObject.GetComponent("Rigidbody") as Rigidbody;
+		rb.mass			=	0.1f;
+		cldr			=	gameObject.GetComponentInChildren<Collider>();
+		pos				=	transform.position;	
+		denizde			=	false;
+		an0				=	"deathGoToFallNormal";
+		an1				=	"flyNormal";
+		an2				=	"glideNormal";
+		an3				=	"deathFloor";
+		an4				=	"swim";
+		ParticleSystem[]	psss				=	gameObject.GetComponentsInChildren<ParticleSystem>();
+		alev_ps				=	psss[0];
+		patla_ps			=	psss[1];
+		AudioSource[]	ass				=	gameObject.GetComponents<AudioSource>();
+		as_1			=	ass[0];
+		as_2			=	ass[1];
+	}
+	
+	void LateUpdate(){
+		if(!Ana.game_b)		{return;}
+		if(!expimp)			{return;}
+
+		if(don_b){
+			if(rende.isVisible)			{DonCoz();}
+
+			if(mode != 0){
+				return;
+			}
+			
+			DonCoz();
+		}
+		else{
+			if(mode != 0  &&  !rende.isVisible){
+			
+				float	donma_t;
+				
+				if(mode_yilana == 0 || mode_yilana == 3){
+					donma_t		=	0;
+				}
+				if(mode_yilana == 1){
+					donma_t		=	5;
+				}	else	{
+					donma_t		=	Ana.donma2_t;
+				}
+				
+				c_don					+=	Time.deltaTime;
+				
+				if(c_don > donma_t){
+					c_don				=	0;
+					
+					Don();
+					return;
+				}
+			}
+		}
+
+		if(pos.x < XZ_MIN   ||   pos.z < XZ_MIN   ||   pos.x > XZ_MAX  ||  pos.z > XZ_MAX)	{
+			denizde			=	true;
+		}	else	{
+			denizde			=	false;
+			sonkara_pos		=	transform.position;
+		}
+		
+		pos					=	transform.position;
+
+
+		if(mode != 0){
+			c_dead			=	0;
+			Yilana();
+			
+			if(mode == 2){
+				RotKontrol();
+				Rot();
+				RotSelf();
+		
+				hiz_c		+=	Time.deltaTime;
+		
+				if(hiz_c > hiz_t){
+					hiz_c		=	0;
+					hiz_t		=	Random.Range(hiz_min_t,		hiz_max_t);
+					hiz			=	Random.Range(hiz_min,		hiz_max);
+				}
+		
+				MovCtrl();
+				Mov();
+
+				if(carpzip){
+					rigidbody.AddForce(Vector3.up * 80 + transform.TransformDirection(Vector3.back * 10));
+					transform.position	+=	transform.TransformDirection(Vector3.back * 0.5f);
+					transform.position	+=	transform.TransformDirection(Vector3.up * 0.5f);
+
+					carpzip = false;
+					rot_t	=	rot_c + 0.3f;
+				}
+			}
+		}	else	{
+			c_dead			+=	Time.deltaTime;
+		
+			if(c_dead > 3 + 0.9f){
+				if(alev_ps.isPlaying)			{alev_ps.Stop();}
+				patla_ps.Stop();
+
+				Exp();
+			}	else	if(c_dead > 3){
+				if(alev_ps.isPlaying){
+					alev_ps.Stop();
+
+					rende.enabled		=	false;
+					patla_ps.Play();
+					
+					if(Ana.Sans(0.5f))		{Ana.as_hurt2.Play();}
+					else					{Ana.as_hurt1.Play();}
+				}
+			}	else	{
+				if(!alev_ps.isPlaying){
+					alev_ps.Play();
+					Ana.as_puan1.Play();
+				}
+			}
+		}
+		
+		Anim();
+		
+		if(Ana.Aci180(transform.rotation.eulerAngles.z) > 35){
+			transform.rotation = Quaternion.Euler(transform.rotation.eulerAngles.x, transform.rotation.eulerAngles.y, 35);
+		}	else	if(Ana.Aci180(transform.rotation.eulerAngles.z) < -35){
+			transform.rotation = Quaternion.Euler(transform.rotation.eulerAngles.x, transform.rotation.eulerAngles.y, -35);
+		}
+		
+		if(mode != 0){
+			rigidbody.velocity			=	Vector3.zero;
+			rigidbody.angularVelocity	=	Vector3.zero;
+		}	else	{
+			rigidbody.velocity			=	new Vector3(0, rigidbody.velocity.y * 0.99f, 0);
+		}
+		
+		if(mode == 0){
+			if(transform.position.y < Ana.su_y + 0.2f){
+				transform.position 			= 	new Vector3(transform.position.x, Ana.su_y + 0.1f, transform.position.z);
+				rigidbody.velocity			=	new Vector3(2.3f, 0, 2.3f);
+				rigidbody.angularVelocity	=	new Vector3(0, 3, 0);
+			}
+		}
+		
+		Au();
+	}
+	
+	void Yilana(){
+		float	d			=	Vector3.Distance(pos, Ana.aaaaBas.transform.position);
+		
+		if(d < Ana.yakin_mesa){
+			mode_yilana		=	1;
+		}	else	if(d < Ana.kova_mesa){
+			mode_yilana		=	2;
+		}	else	if(d > Ana.uzak_mesa){
+			mode_yilana		=	3;
+		}	else	{
+			mode_yilana		=	0;
+		}
+	}
+	
+	void RotKontrol(){
+		if(bk){
+			bk_c				+=	Time.deltaTime;
+			
+			if(bk_c > bk_t){
+				bk_c			=	0;
+				bk				=	false;
+			}			
+			return;
+		}
+		
+		y_min					=	Ana.TerH(transform.position.x, transform.position.z) + Ana.kus_min_y	+ 10;
+		y_max					=	Ana.su_y	+	Ana.kus_max_y + 10;
+
+		if(y_min < Ana.su_y + 1){
+			y_min = Ana.su_y + 1;
+		}
+
+		Vector3		q1;
+		float		a1,			a2;
+		
+		if(transform.position.y < y_min){
+			a1						=	Random.Range(-rot_genis_max, -rot_genis_min);
+			RotEmirVerEuler(a1, transform.rotation.eulerAngles.y, 0.4f);
+			
+			bk						=	true;
+			bk_c					=	0;
+			bk_t					=	0.5f;
+			transform.position		=	new Vector3(transform.position.x,    y_min,	  transform.position.z);
+			return;
+		}	else	if(transform.position.y > y_max){
+			a1						=	Random.Range(+rot_genis_min, rot_genis_max);
+			RotEmirVerEuler(a1, transform.rotation.eulerAngles.y, 0.4f);
+			
+			bk						=	true;
+			bk_c					=	0;
+			bk_t					=	0.5f;
+			return;
+		}
+		
+		if(carpma){
+			carpma	=	false;
+			
+			a1					=	Random.Range(-30, 30);
+			a2					=	Random.Range(120, 240);
+			RotEmirVerSagaSolaYukariAsagi(a1, a2, 0.2f);
+			
+			bk					=	true;
+			bk_c				=	0;
+			bk_t				=	0.3f;
+			return;
+		}	else	{
+			if(pos.x < XZ_MIN2   ||   pos.z < XZ_MIN2   ||   pos.x > XZ_MAX2  ||  pos.z > XZ_MAX2){
+				a1					=	Random.Range(-30, 30);
+				a2					=	Random.Range(120, 240);
+				RotEmirVerSagaSolaYukariAsagi(a1, a2, 0.2f);
+			
+				bk					=	true;
+				bk_c				=	0;
+				bk_t				=	0.3f;
+				return;
+			}
+			
+			if(mode_yilana == 1){
+				q1					=	pos + transform.TransformDirection(Vector3.forward * 0.1f);
+				
+				if(Vector3.Distance(q1, Ana.aaaaBas.transform.position) < Vector3.Distance(pos, Ana.aaaaBas.transform.position)){
+					a1				=	Ana.aaaaBas.transform.rotation.eulerAngles.y;
+					
+					float	b		=	Random.Range(-75, 75);
+					a1				+=	b;
+					
+					RotEmirVerEuler(a1, 0, 0.1f);
+					
+					bk				=	true;
+					bk_c			=	0;
+					bk_t			=	0.2f;
+					return;
+				}
+			}		
+
+			RotSerbest();
+		}
+	}
+	
+	void RotSerbest(){
+		bool		bbb				=	false;
+		
+		rot_c						+=	Time.deltaTime;
+		if(pos.x < XZ_MIN   ||   pos.z < XZ_MIN   ||   pos.x > XZ_MAX  ||  pos.z > XZ_MAX){
+			rot_t					=	0.5f;
+			bbb						=	true;
+		}
+		
+		if(rot_c > rot_t){
+			rot_c					=	0;
+			rot_t					=	Random.Range(rot_min_t, rot_max_t);
+			
+			float		x1,			y1;
+			
+			if(denizde   &&  Ana.Sans(0.99f)){
+				x1					=	Vector3.Distance(pos, sonkara_pos);
+				if(x1 > 3){
+					Quaternion q1	=	Quaternion.LookRotation(sonkara_pos - pos);
+		
+					x1 				= 	q1.eulerAngles.y + Random.Range(-60, 60);
+		
+					q1				=	Quaternion.Euler(q1.eulerAngles.x, x1, q1.eulerAngles.z);
+					RotEmirVerQuad(q1, 0.2f);
+					return;
+				}
+			}
+			
+			float	y2,			y3;
+			y2						=	roty_sertlik * 10;
+			y3						=	Random.Range(roty_genis_min, roty_genis_max);
+			if(Ana.Sans(rot_denge_o)){
+				y3					*=	-1;
+			}
+			y1						=	y3;
+			
+			y3						=	Random.Range(rot_genis_min, rot_genis_max);
+			
+			if(Ana.Sans(0.5f)){
+				y3					*=	-1;
+			}
+			x1						=	y3;
+			RotEmirVerSagaSolaYukariAsagi(x1, y1, y2);
+			}
+	}
+	
+	void RotEmirVerSagaSolaYukariAsagi(float x, float y, float t){
+		rot_sureci_b		= 	false;
+		rot_nihai_x 		= 	x;
+		rot_nihai_y 		= 	y;
+		rot_hedef_t			= 	t;
+		rot_emir_b			=	true;
+		rot_top_x			=	0;
+		rot_top_y			=	0;
+	}
+	
+	void RotEmirVerQuad(Quaternion q, float t){
+		rot_sureci_b		= 	false;
+		rot_nihai_x			=	Ana.Aci180(q.eulerAngles.x		- transform.rotation.eulerAngles.x);
+		rot_nihai_y			=	Ana.Aci180(q.eulerAngles.y		- transform.rotation.eulerAngles.y);
+		rot_hedef_t			= 	t;
+		
+		rot_emir_b			=	true;
+	}
+	
+	void RotEmirVerEuler(float x, float y, float t){
+		rot_sureci_b		= 	false;
+		rot_nihai_x			=	Ana.Aci180(x	- transform.rotation.eulerAngles.x);
+		rot_nihai_y			=	Ana.Aci180(y	- transform.rotation.eulerAngles.y);
+		rot_hedef_t			= 	t;
+		
+		rot_emir_b			=	true;
+	}
+	
+	void RotSelf(){
+		rotself_c				+=	Time.deltaTime;
+		if(rotself_c > rotself_t){
+			rotself_c			=	0;
+			rotself_t			=	Random.Range(1, 7);
+			rotself_dz			=	Random.Range(0.05f, 0.75f);
+			rotself_z			=	Random.Range(0, 15);
+			
+			if(Ana.Sans(0.5f)){
+				rotself_dz		*=	-1;
+				rotself_z		*=	-1;
+			}
+		}
+		
+		if(rotself_dz < 0){
+			if(Ana.Aci180(transform.rotation.eulerAngles.z) > rotself_z){
+				transform.rotation = Quaternion.Euler(transform.rotation.eulerAngles.x, transform.rotation.eulerAngles.y, transform.rotation.eulerAngles.z + rotself_dz);
+			}
+		}	else	{
+			if(Ana.Aci180(transform.rotation.eulerAngles.z) < rotself_z){
+				transform.rotation = Quaternion.Euler(transform.rotation.eulerAngles.x, transform.rotation.eulerAngles.y, transform.rotation.eulerAngles.z + rotself_dz);
+			}
+		}
+	}
+	
+	void Rot(){
+		if(!rot_sureci_b  &&  rot_emir_b){
+			rot_emir_b		=	false;
+			rot_sureci_b	=	true;
+			rot_top_x		=	0;
+			rot_top_y		=	0;
+		}
+		
+		if(rot_sureci_b){
+			rot_dx			=	Time.deltaTime * rot_nihai_x / rot_hedef_t;
+			rot_dy			=	Time.deltaTime * rot_nihai_y / rot_hedef_t;
+					
+			float	d;
+			d	=	Mathf.Abs(rot_nihai_x) - Mathf.Abs(rot_top_x);
+			
+			if(d < Mathf.Abs(rot_dx)){
+				rot_dx		=	Mathf.Sign(rot_dx) * d;
+				rot_sureci_b	=	false;
+			}
+			
+			d	=	Mathf.Abs(rot_nihai_y) - Mathf.Abs(rot_top_y);
+			if(d < Mathf.Abs(rot_dy)){
+				rot_dy		=	Mathf.Sign(rot_dy) * d;
+				rot_sureci_b	=	false;
+			}
+			
+			float	gd_x	=	transform.rotation.eulerAngles.x;
+			float	gd_y	=	transform.rotation.eulerAngles.y;
+			
+			transform.rotation 	= 	Quaternion.Euler(gd_x + rot_dx, gd_y + rot_dy, transform.rotation.eulerAngles.z);
+			
+			rot_top_x		+=	rot_dx;
+			rot_top_y		+=	rot_dy;
+		}				
+	}
+	
+	void MovCtrl(){
+		mov_mode	=	0;
+		
+		if(pos.x < XZ_MIN2   ||   pos.z < XZ_MIN2   ||   pos.x > XZ_MAX2  ||  pos.z > XZ_MAX2){
+			mov_mode	=	2;
+			carpma		=	true;
+			transform.position	= 	new Vector3(transform.position.x * 0.99f, transform.position.y, transform.position.z * 0.99f);
+			return;
+		}
+		
+		if(yavaslatma_b){
+			mov_mode	=	1;
+			yavaslatma_c		+=	Time.deltaTime;
+			
+			if(yavaslatma_c > 0.5f){
+				yavaslatma_b = false;
+				yavaslatma_c = 0;
+			}
+		}
+	}
+	
+	void Mov(){
+		switch (mov_mode){
+			case 0:
+					float			hiz_q1	=		hiz	* 1.0f;
+					
+					if(mode_yilana  == 1  ||  mode_yilana  ==  2  ||  Ana.ates_kacismasi_b){
+						hiz_q1 				= 		Ana.speedrun * 2.5f;
+					}
+					
+					Vector3			vec	=	transform.position + transform.TransformDirection(Vector3.forward * hiz_q1 * Time.deltaTime);
+					transform.position	=	vec;	
+				break;
+			
+			case 1:
+					Vector3			vec1	=	transform.position	+	transform.TransformDirection(Vector3.forward * hiz_sinirli * Time.deltaTime);
+					transform.position =	vec1;
+				break;
+			
+			case 2:
+				break;
+		}
+	}
+	
+	void Don(){
+		gameObject.rigidbody.useGravity	=	false;
+		cldr			.isTrigger		=	true;
+		rigidbody		.velocity		=	new Vector3(0.0f, 0.0f, 0.0f);
+		rigidbody		.angularVelocity=	new Vector3(0.0f, 0.0f, 0.0f);
+		rigidbody		.Sleep();
+		
+		don_b			=	true;
+	}
+	
+	void DonCoz(){
+		cldr			.isTrigger		=	false;
+		gameObject.rigidbody.useGravity	=	true;
+		
+		don_b			=	false;
+	}
+	
+	string	an0, an1, an2, an3, an4;
+	void Anim(){
+	
+		if(mode == 0){
+			if(transform.position.y - Ana.TerHLimitsiz(transform.position.x, transform.position.z) < 0.3f){
+				if(!animation.IsPlaying(an3)){
+					animation.CrossFade(an3, 0.05f);
+				}
+			}	else	if(!animation.IsPlaying(an0)){
+				animation.CrossFade(an0, 0.05f);
+			}
+		} else	if(transform.rotation.eulerAngles.x > 1  &&  !rot_sureci_b  &&  mode_yilana != 1  &&  mode_yilana != 2){
+			animation[an2].speed = 	hiz * 0.2f;
+			if(!animation.IsPlaying(an2)){
+				animation.CrossFade(an2, 0.05f);
+			}
+		}	else	{
+			if(mode_yilana  ==  1  ||  mode_yilana  == 2  ||  Ana.ates_kacismasi_b){
+				animation[an1].speed = 	hiz * 0.5f;
+			}	else	{
+				animation[an1].speed = 	hiz * 0.2f;
+			}
+			
+			if(!animation.IsPlaying(an1)){
+				animation.CrossFade(an1, 0.00f);
+			}
+		}
+	}
+	
+	AudioSource	as_1,	as_2,	as_3;
+	float		c_au,	t_au,	c_dead;
+	ParticleSystem	alev_ps, patla_ps;
+
+	void Au(){
+		if(mode == 0){
+			if(as_1.isPlaying)			{as_1.Stop();}
+			if(as_2.isPlaying)			{as_2.Stop();}
+			return;
+		}
+		
+		c_au	+=	Time.deltaTime;
+		if(c_au > t_au){
+			if(mode_yilana  == 1  ||  mode_yilana  ==  2  ||  Ana.ates_kacismasi_b){
+				as_1.volume				=	Ana.set_sound;
+				as_2.volume				=	Ana.set_sound;
+			}	else	{
+				as_1.volume				=	Ana.set_sound * 0.3f;
+				as_2.volume				=	Ana.set_sound * 0.3f;
+			}
+			
+			c_au						=	0;
+			t_au						=	Random.Range(2.5f, 3.6f);
+				
+			if(Ana.Sans(0.5f)){
+				if(!as_1.isPlaying){
+					as_1.Play();
+				}
+			}	else	{
+				if(!as_2.isPlaying){
+					as_2.Play();
+				}
+			}
+		}
+	}
+	
+	float			t_x,	t_y,	t_z,	c_x,	c_y,	c_z,	ax,		ay,		az,		vv,		px,		py,		pz,		lx,		ly,		lz,		cl_x,	cl_y,	cl_z;
+	Quaternion		q;
+	public float	rot_hiz,	animmovehiz;
+	public	int		mod,		rot_cy;
+	public float	c,			rot_i;		public	float	rot_iy;
+	public 	bool	rot_yon;
+	
+	bool	carptidon_b,		beyaz_b;
+	bool	carpma,				carpzip;
+	float	zor_x;
+	
+	void OnCollisionEnter(Collision co){
+		if(co.collider.name[0] == 'T'){
+			return;
+		}
+		
+		string	str = co.collider.name + "12345";
+		char	c4	= str[4];
+		str			= str.Substring(0, 4);
+		
+		if(str == "kaya"){
+			if(c4 == '3'  ||  c4 == '4'  ||  c4 == '5'){
+				carpma			=	true;
+			}	else	{
+				carpzip			=	true;
+				yavaslatma_b	=	true;
+			}
+		}	else	if(str == "agac"){
+			carpma				=	true;
+		}	else	if(str == "odun"   ||   str == "muce"   ||   str == "mant"){
+			if(Ana.Sans(0.6f)){
+				carpzip			=	true;
+				yavaslatma_b	=	true;
+			}	else	{
+				carpma			=	true;
+			}
+		}
+		
+		if(carpma){
+			yavaslatma_b		=	true;
+		}
+	}
+	
+	void OnTriggerEnter(Collider co){
+		string i1	= 	co.ToString() + "12345";
+		i1			=	i1.Substring(0, 5);
+		
+		if(i1 == "czehi"){
+			if(mode != 0){
+				mode			=	0;
+				Ana.PuanAddZehir(100);
+		
+				if(Ana.gorev_m == 2  ||  Ana.gorev_m == 0){
+					Ana.gorev_c++;
+					
+					if(Ana.gorev_c	>=	Ana.gorev_h){
+						Ana.LevelOk();
+					}
+				}
+			}
+		}
+	}
+	
+	int				mode;
+	public float	hiz,	hiz_c,		hiz_t,		hiz_min,	hiz_max,	hiz_min_t,	hiz_max_t,	hiz_sinirli;
+	public float	rot_t,	rot_c,		rot_min_t,	rot_max_t,	rot_denge_o,roty_sertlik,	roty_genis_min,	roty_genis_max,	rot_genis_min,	rot_genis_max;
+	bool			denizde;
+	float			rotself_c,	rotself_t,	rotself_z,	rotself_dz;
+	Vector3			sonkara_pos;
+	
+	bool		don_b;
+	float		yavaslatma_c;
+	bool		yavaslatma_b;
+	
+	void Exp(){
+		expimp					=	false;
+		animation				.Stop();
+		gameObject.transform	.position		=	new Vector3(0, 1234567, 0);
+		gameObject.rigidbody	.useGravity		=	false;
+		cldr					.isTrigger		=	true;
+		cldr					.enabled		=	false;
+	
+		rigidbody				.velocity		=	new Vector3(0.0f, 0.0f, 0.0f);
+		rigidbody				.angularVelocity=	new Vector3(0.0f, 0.0f, 0.0f);
+		rigidbody				.Sleep();
+	}
+	
+	void Imp(uint renk_zorluk){
+		uint	i1			=	renk_zorluk / 1000;
+		uint	i2			=	renk_zorluk % 1000;
+		
+		if(Ana.levs[i1].avlar[i2].renk   ==   2   ||   Ana.levs[i1].avlar[i2].renk   ==   3){
+			beyaz_b			=	true;
+		}	else	{
+			beyaz_b			=	false;
+		}
+		
+		rende					.material.mainTexture	=	tx[Ana.levs[i1].avlar[i2].renk];
+	
+		rende					.enabled		=	true;
+		cldr					.enabled		=	true;
+		cldr					.isTrigger		=	false;
+		gameObject.rigidbody	.useGravity		=	true;
+
+		expimp					=	true;
+		denizde					=	false;
+		carpma					=	false;
+		don_b					=	false;
+		
+		mode					=	2;
+		hiz_sinirli				=	1.00f;
+		mov_mode				=	0;
+		
+		idle_o					=	0.80f;
+		idle_min_t				=	0.50f;
+		idle_max_t				=	1.00f;
+		
+		float	gd,	gd2;
+		float	mzor	=	Ana.man_zorluk + 0.5f;
+		
+		gd						=	Ana.levs[i1].avlar[i2].hiz_p;
+		gd2						=	mzor * gd;
+		if(gd2 > 1.00f){gd2		=	1.00f;}
+		hiz_min_t				=	0.5f + 2.0f * (1 - gd2);
+		hiz_max_t				=	hiz_min_t * 4;
+		hiz_t					=	1.00f;
+		
+		
+		gd						=	Ana.levs[i1].avlar[i2].hiz_v;
+		gd2						=	mzor * gd;
+		if(gd2 > 1.00f){gd2		=	1.00f;}
+		
+		hiz_min					=	(0.6f + 0.7f * gd2) * Ana.speedrun;
+		hiz_max					=	hiz_min * 1.5f;
+		hiz						=	Ana.speedrun;
+		
+		
+		gd						=	Ana.levs[i1].avlar[i2].rot_p;
+		gd2						=	mzor * gd;
+		if(gd2 > 1.00f){gd2		=	1.00f;}
+		
+		rot_min_t				=	0.1f + 0.5f * (1 - gd2);
+		rot_max_t				=	rot_min_t * 3;
+		rot_t					=	1.00f;
+		
+		gd						=	Ana.levs[i1].avlar[i2].rot_t;
+		gd2						=	mzor * gd;
+		if(gd2 > 1.00f){gd2		=	1.00f;}
+		
+		roty_sertlik			=	0.1f + 1.9f * (1 - gd2);
+		roty_sertlik			*=	0.1f;
+		
+		gd						=	Ana.levs[i1].avlar[i2].rot_y;
+		gd2						=	mzor * gd;
+		if(gd2 > 1.00f){gd2		=	1.00f;}
+		
+		roty_genis_min			=	5 + 17 * gd2;
+		roty_genis_max			=	roty_genis_min * 4;
+
+		gd						=	Ana.levs[i1].avlar[i2].rot_o;
+		
+		rot_denge_o				=	0.1f + 0.8f * (1 - gd);
+		
+		gd						=	Ana.levs[i1].avlar[i2].ekA;
+		gd2						=	mzor * gd;
+		if(gd2 > 1.00f){gd2		=	1.00f;}
+		
+		rot_genis_min			=	1 + 7 * gd2;
+		rot_genis_max			=	rot_genis_min * 4;
+		
+		gd						=	Ana.levs[i1].avlar[i2].ekB;
+		gd2						=	mzor * gd;
+		if(gd2 > 1.00f){gd2		=	1.00f;}
+		
+		zor_x					=	gd2;
+		
+		if(alev_ps.isPlaying)	{alev_ps.Stop();}
+		if(patla_ps.isPlaying)	{patla_ps.Stop();}
+	}
+}

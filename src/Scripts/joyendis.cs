@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class joyendis : MonoBehaviour {
+	// Use this for initialization
+	void Start () {
+		Ana.go_joy		=	gameObject;
+	}
+	// Update is called once per frame
+	void Update () {}
+}
