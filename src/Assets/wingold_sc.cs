@@ -26,6 +26,7 @@ public class wingold_sc : MonoBehaviour
 		{
 		sonuc=result.ToString();	
 		Ana.select_gold+=11;
+		Ana.re_b=true;
         SA_Singleton<AndroidGoogleAnalytics>.instance.SendEvent("wingold","b",sonuc);
 		}};
 

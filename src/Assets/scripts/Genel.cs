@@ -44,6 +44,12 @@ public class Genel : MonoBehaviour
        Ana.ilk_frame_b = false; 
     }
 
+    if (Ana.kalite_b)
+    {
+      Ana.kalite_b = false;
+      Ana.AyarlaraGoreKalite();
+    }
+
     if (Ana.game_b)
     {
       NGUITools.SetActive(Ana.go_joy, true);

@@ -34,7 +34,7 @@ public class selectdragon_sprite2_sc : MonoBehaviour {
             Ana.select_i = 1;
             return;
         }
-	    if (Ana.select_gold == 50) {
+	    if (Ana.select_gold >= 50) {
             NGUITools.SetActive(Ana.sprite_select_msg1.gameObject,true);
             Ana.m9_b = true;
         }else {

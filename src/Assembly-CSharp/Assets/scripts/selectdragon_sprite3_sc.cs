@@ -33,7 +33,7 @@ public class selectdragon_sprite3_sc : MonoBehaviour {
             Ana.select_i = 2;
             return;
         }
-	    if (Ana.select_gold == 200) {
+	    if (Ana.select_gold >= 200) {
             NGUITools.SetActive(Ana.sprite_select_msg3.gameObject,true);
             Ana.m9_b = true;
         } else {

@@ -83,6 +83,13 @@ public static bool ok_b, fps_b, vuruspence_b, zehirdevrede_b, aaaa_donuyor_b, at
 public static float joy_x, joy_y, ates_kacismasi_c;
 public static int select_m, select_i, select_gold;
 public static ParticleSystem pss, pss2, pssb, pssb2, pssc, pssc2;
+public static int rek2_no, rek3_no, rek4_no, rek5_no, rek6_no, rek7_no, set_rate;
+public static string[] mygames_adres, mygames_labels;
+public static Texture[] mygames_texs;
+public static int[] tiklar;
+public static bool rate_b;
+public static string locid;
+public static float gecis_timer_c;
 public static void Baslat() {
  
     //bu kısım programcı olmayan kişi tarafından değiştirilmez
@@ -437,6 +444,15 @@ public static void Baslat() {
         sprite_select_msg2=GameObject.Find("Sprite_select_msg2").GetComponent<UISprite>();sprite_select_msg3=GameObject.Find("Sprite_select_msg3").GetComponent<UISprite>();
         sprite_select_msg4=GameObject.Find("Sprite_select_msg4").GetComponent<UISprite>();sprite_select_msg5=GameObject.Find("Sprite_select_msg5").GetComponent<UISprite>();
         sprite_select_msg6=GameObject.Find("Sprite_select_msg6").GetComponent<UISprite>();
+        select_youhavegold=GameObject.Find("Label_youhavegold").GetComponent<UILabel>();
+
+        ctrl_puan=GameObject.Find("Label_puan").GetComponent<UILabel>();ctrl_time=GameObject.Find("Label_time").GetComponent<UILabel>();
+        ctrl_zehirlabel=GameObject.Find("Label_zehir").GetComponent<UILabel>();ctrl_uclabel=GameObject.Find("Label_uc").GetComponent<UILabel>();
+        ctrl_enerji=GameObject.Find("Slider_enerji").GetComponent<UISlider>();
+        missionok_label=GLabel_aferin_missionok;aferinnewscore_label=GLabel_aferin_newscore;aferinmaxscore_label=GLabel_aferin_high;
+        aferin_yildiz1_sprite=GameObject.Find("Sprite_aferin_yildiz1");aferin_yildiz2_sprite=GameObject.Find("Sprite_aferin_yildiz2");
+        aferin_yildiz3_sprite=GameObject.Find("Sprite_aferin_yildiz3");aferin_mainbt=GameObject.Find("Button_aferin_main");
+        blood_ps=GameObject.Find("blood").GetComponent<ParticleSystem>();
 
         levels_sc.LevellarBaslat();
 

@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class sound_sets_sc : MonoBehaviour
+{
+    public sound_sets_sc()
+    {
+    }
+
+	// Use this for initialization
+	void Start()
+	{
+
+	}
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+
+    public void Degisti()
+    {
+        UISlider z = this.gameObject.GetComponentInChildren<UISlider>();
+
+        Ana.set_sound = z.value;
+
+        Ana.Slider_sound2_sets.value = z.value;
+
+        Ana.SetSound();
+
+    }
+
+
+    public void Tiklandi()
+    {
+        Ana.as_click1.Play();
+        
+    }
+}
