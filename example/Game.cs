@@ -151,7 +151,8 @@ public class Game
 			Vector3 r = c.transform.position - d.position;
 			float bearing = Ana.Aci180((float)(Math.Atan2(r.x, r.z) * 180 / Math.PI) - heading);
 			if (Math.Abs(bearing) > 90) { behind++; continue; }
-			ahead.Add(Tuple.Create(r.magnitude, string.Format(CultureInfo.InvariantCulture, "  bird {0}: distance {1:F0}, bearing {2:+0;-0;0}, height {3:F1}", c.name, r.magnitude, bearing, c.transform.position.y)));
+			bool burning = c.GetComponentsInChildren<ParticleSystem>().Any(ps => ps.isPlaying);
+			ahead.Add(Tuple.Create(r.magnitude, string.Format(CultureInfo.InvariantCulture, "  bird {0}: distance {1:F0}, bearing {2:+0;-0;0}, height {3:F1}{4}", c.name, r.magnitude, bearing, c.transform.position.y, burning ? " (burning)" : "")));
 		}
 		foreach (var a in ahead.OrderBy(a => a.Item1).Take(8)) sb.AppendLine(a.Item2);
 		sb.AppendLine(ahead.Count + " birds ahead, " + behind + " behind");

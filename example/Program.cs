@@ -14,7 +14,7 @@ public static class Program
 			Console.WriteLine("> " + line);
 			string screen = game.Do(line);
 			if (screen == null) break;
-			Console.Write(screen);
+			Console.WriteLine(screen);
 		}
 	}
 }

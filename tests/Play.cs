@@ -19,7 +19,7 @@ public sealed class Play : IDisposable
 	{
 		this.culture = culture;
 		this.dir = dir ?? Path.Combine(Path.GetTempPath(), "dragon-test-" + Guid.NewGuid().ToString("N"));
-		CultureInfo.CurrentUICulture = new CultureInfo(culture);
+		CultureInfo.CurrentUICulture = CultureInfo.CurrentCulture = new CultureInfo(culture);
 		Application.persistentDataPath = this.dir;
 		UnityEngine.Random.InitState(7);
 		Debug.output = log;

@@ -109,6 +109,22 @@ public class PlayTests
 	}
 
 	[Fact]
+	public void The_chosen_dragon_changes_speed_and_fireballs()
+	{
+		using (var p = new Play())
+		{
+			Ana.select_i = 2;
+			p.StartLevel();
+			Vector3 start = Ana.aaaa.transform.position;
+			p.Do("key up", "wait 30");
+			Assert.InRange(Vector3.Distance(start, Ana.aaaa.transform.position), 12f, 16f);
+			p.Do("key x");
+			Assert.True(GameObject.Find("czehir2").GetComponent<Collider>().enabled);
+			Assert.False(GameObject.Find("czehir3").GetComponent<Collider>().enabled);
+		}
+	}
+
+	[Fact]
 	public void Flying_into_a_bird_counts_for_the_mission()
 	{
 		using (var p = new Play())
