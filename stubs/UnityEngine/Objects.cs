@@ -234,8 +234,7 @@ namespace UnityEngine
 
 	public class Behaviour : Component
 	{
-		[NonCopied] bool isEnabled = true;
-		internal bool copiedEnabled { get { return isEnabled; } }
+		bool isEnabled = true;
 		public bool enabled
 		{
 			get { return isEnabled; }
@@ -247,11 +246,6 @@ namespace UnityEngine
 				if (mb == null || !Host.loaded || !mb.awoken || !gameObject.activeInHierarchy) return;
 				Host.Call(mb, value ? "OnEnable" : "OnDisable");
 			}
-		}
-		internal override void CopyFieldsFrom(Component src, Dictionary<Object, Object> map)
-		{
-			base.CopyFieldsFrom(src, map);
-			isEnabled = ((Behaviour)src).isEnabled;
 		}
 	}
 

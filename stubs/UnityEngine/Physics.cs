@@ -22,16 +22,18 @@ namespace UnityEngine
 					foreach (T c in go.GetComponents<T>()) yield return c;
 		}
 
-		// The highest surface of the active terrains (those with a solid, enabled collider) under a point.
-		public static float TerrainFloor(Vector3 p)
+		// The active terrains: those with a solid, enabled collider.
+		static List<Terrain> SolidTerrains()
+		{
+			return Active<Terrain>().Where(t => { Collider c = t.GetComponent<Collider>(); return c != null && c.enabled && !c.isTrigger; }).ToList();
+		}
+
+		// The highest surface of the active terrains under a point.
+		public static float TerrainFloor(Vector3 p) { return TerrainFloor(p, SolidTerrains()); }
+		static float TerrainFloor(Vector3 p, List<Terrain> terrains)
 		{
 			float floor = float.NegativeInfinity;
-			foreach (Terrain t in Active<Terrain>())
-			{
-				Collider c = t.GetComponent<Collider>();
-				if (c == null || !c.enabled || c.isTrigger) continue;
-				floor = Math.Max(floor, t.transform.position.y + t.SampleHeight(p));
-			}
+			foreach (Terrain t in terrains) floor = Math.Max(floor, t.transform.position.y + t.SampleHeight(p));
 			return floor;
 		}
 
@@ -40,13 +42,14 @@ namespace UnityEngine
 			float dt = Time.deltaTime;
 			if (dt <= 0) return;
 			var moved = new Dictionary<GameObject, Vector3>();
+			List<Terrain> terrains = SolidTerrains();
 			foreach (Rigidbody b in Active<Rigidbody>().ToList())
 			{
 				if (b.isKinematic) continue;
 				if (b.useGravity) b.velocity += gravity * dt;
 				Vector3 start = b.transform.position;
 				Vector3 p = start + b.velocity * dt;
-				float floor = TerrainFloor(p);
+				float floor = TerrainFloor(p, terrains);
 				if (p.y < floor)
 				{
 					p.y = floor;
