@@ -175,7 +175,10 @@ public class MenuTests
 			Assert.Equal(0, Ana.select_i);
 			p.Do("click Sprite_dragon2");
 			Assert.Equal(1, Ana.select_i);
-			using (var r = ES2Reader.Create("data.dat")) Assert.Equal(2, r.Read<int>("select_m"));
+			using (var r = ES2Reader.Create("data.dat")) { Assert.Equal(2, r.Read<int>("select_m")); Assert.Equal(1, r.Read<int>("select_i")); }
+			Ana.select_m |= 4;
+			p.Do("click Sprite_dragon3");
+			using (var r = ES2Reader.Create("data.dat")) Assert.Equal(2, r.Read<int>("select_i"));
 		}
 	}
 

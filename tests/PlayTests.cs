@@ -52,6 +52,13 @@ public class PlayTests
 			p.Do("key w", "wait 30");
 			Assert.Equal(1u, Ana.m_aaaa);
 			Assert.InRange(Vector3.Distance(landed, d.position), 2f, 4f);
+			Renderer skin = GameObject.Find("dragon_skin").GetComponent<Renderer>();
+			Ana.snake_die = true;
+			p.Do("wait 1");
+			Assert.Equal(0, Debug.errorCount);
+			Assert.False(skin.enabled);
+			p.Do("click Sprite_pause", "click Button_pause_replay", "wait 3");
+			Assert.True(skin.enabled);
 		}
 	}
 
@@ -108,6 +115,52 @@ public class PlayTests
 		}
 	}
 
+	// Level 11 has one bird of each of the six kinds: av1 duck, av2 eagle, av3 pigeon, av4 owl, av5 seagull, av6 sparrow.
+	[Fact]
+	public void Birds_turn_away_from_the_dragon_freeze_at_once_out_of_sight_and_slow_down_after_every_knock()
+	{
+		using (var p = new Play())
+		{
+			Ana.lev_i = 10;
+			p.StartLevel();
+			p.Do("wait 20");
+			GameObject kaya = GameObject.Find("kaya1");
+			foreach (string kind in new[] { "av1", "av2", "av3", "av4", "av5", "av6" })
+			{
+				GameObject bird = Play.BirdAhead(kind, 60);
+				for (int knock = 0; knock < 2; knock++)
+				{
+					kaya.transform.position = bird.transform.position;
+					p.Do("wait 1");
+					kaya.transform.position = new Vector3(-60, 3, -40);
+					Vector3 a = bird.transform.position;
+					p.Do("wait 8");
+					Vector3 b = bird.transform.position;
+					a.y = b.y = 0;
+					Assert.InRange(Vector3.Distance(a, b), 0f, 0.5f);
+					p.Do("wait 20");
+				}
+
+				Play.BirdAhead(kind, 5);
+				Transform head = Ana.aaaaBas.transform;
+				bird.transform.position = head.position + head.TransformDirection(Vector3.right * 5);
+				bird.transform.LookAt(head.position);
+				p.Do("wait 3");
+				Assert.InRange(bird.transform.TransformDirection(Vector3.forward).y, -0.2f, 0.2f);
+				Assert.InRange(Ana.Aci180(bird.transform.rotation.eulerAngles.y - head.rotation.eulerAngles.y), -80f, 80f);
+
+				bird = Play.BirdAhead(kind, 50);
+				p.Do("wait 1");
+				bird.GetComponent<Renderer>().enabled = false;
+				p.Do("wait 2");
+				Vector3 frozen = bird.transform.position;
+				p.Do("wait 3");
+				Assert.True(bird.GetComponent<Collider>().isTrigger);
+				Assert.Equal(frozen, bird.transform.position);
+			}
+		}
+	}
+
 	[Fact]
 	public void The_chosen_dragon_changes_speed_and_fireballs()
 	{
@@ -134,6 +187,11 @@ public class PlayTests
 			bird.transform.position = Ana.aaaa.transform.position;
 			p.Do("wait 1");
 			Assert.Equal(1, Ana.gorev_c);
+			GameObject fish = new GameObject("fish1");
+			fish.AddComponent<Collider>();
+			fish.transform.position = Ana.aaaa.transform.position;
+			p.Do("wait 1");
+			Assert.Equal(2, Ana.gorev_c);
 		}
 	}
 
@@ -193,6 +251,20 @@ public class PlayTests
 			Assert.Equal(3, Ana.levs[0].stars);
 			p.Do("click Button_aferin_main", "wait 1");
 			Assert.True(Play.SpriteOn(Ana.lev_go[0], "star3"));
+		}
+	}
+
+	[Fact]
+	public void Replaying_takes_away_the_prey_of_every_kind_that_the_level_placed()
+	{
+		using (var p = new Play())
+		{
+			Ana.levs[0].avlar[0].tur = 7;
+			p.StartLevel();
+			Assert.True(Ana.av8_a[0].GetComponent<Collider>().enabled);
+			Ana.levs[0].avlar[0].tur = 0;
+			p.Do("click Sprite_pause", "click Button_pause_replay", "wait 3");
+			Assert.False(Ana.av8_a[0].GetComponent<Collider>().enabled);
 		}
 	}
 

@@ -75,8 +75,7 @@ public class eagle_sc : MonoBehaviour {
 				
 				if(mode_yilana == 0 || mode_yilana == 3){
 					donma_t		=	0;
-				}
-				if(mode_yilana == 1){
+				}	else	if(mode_yilana == 1){
 					donma_t		=	5;
 				}	else	{
 					donma_t		=	Ana.donma2_t;
@@ -270,7 +269,7 @@ public class eagle_sc : MonoBehaviour {
 					float	b		=	Random.Range(-75, 75);
 					a1				+=	b;
 					
-					RotEmirVerEuler(a1, 0, 0.1f);
+					RotEmirVerEuler(0, a1, 0.1f);
 					
 					bk				=	true;
 					bk_c			=	0;

@@ -72,7 +72,7 @@ public class pigeon_sc : MonoBehaviour
                     {
                         od = 0f;
                     }
-                    if (mode_yilana == 1)
+                    else if (mode_yilana == 1)
                     {
                         od = 5f;
                     }
@@ -308,7 +308,7 @@ public class pigeon_sc : MonoBehaviour
                     float ekk = UnityEngine.Random.Range(-75, 75);
                     min_yukaribak_y += ekk;
 
-                    RotEmirVerEuler(min_yukaribak_y, 0f, 0.1f);
+                    RotEmirVerEuler(0f, min_yukaribak_y, 0.1f);
 
                     bk = true;
                     bk_c = 0f; //HIZ
@@ -515,6 +515,7 @@ public class pigeon_sc : MonoBehaviour
             if (yavaslatma_c > 0.5f)
             {
                 yavaslatma_b = false;
+                yavaslatma_c = 0f;
             }
         }
     }

@@ -201,7 +201,7 @@ public class baykus_sc : MonoBehaviour
 			{
 			float c = 0;
 			if(mode_yilana == 0 || mode_yilana == 3){c = 0f;}
-			if(mode_yilana == 1){c = 5;}else{c = Ana.donma2_t;}
+			else if(mode_yilana == 1){c = 5;}else{c = Ana.donma2_t;}
 
 			c_don += Time.deltaTime;
 			if(c_don > c)
@@ -407,7 +407,7 @@ public class baykus_sc : MonoBehaviour
 				float c = Ana.aaaaBas.transform.rotation.eulerAngles.y;
 				float c1 = Random.Range(-75, 75);
 				c += c1;
-				RotEmirVerEuler(c, 0, 0.1f);
+				RotEmirVerEuler(0, c, 0.1f);
 				bk = true;
 				bk_c = 0;
 				bk_t = 0.2f;
@@ -595,6 +595,7 @@ public class baykus_sc : MonoBehaviour
 			if(yavaslatma_c > 0.5f)
 				{
 				yavaslatma_b = false;
+				yavaslatma_c = 0;
 				}
 
 			}

@@ -213,8 +213,7 @@ public class sparrow_sc : MonoBehaviour {
 
 					if (mode_yilana == 0 || mode_yilana == 3) {
 						don2_doldur = 0.0f;
-					}
-					if (mode_yilana == 1) {
+					} else if (mode_yilana == 1) {
 						don2_doldur = 5.0f;
 					} else {
 						don2_doldur = Ana.donma2_t;
@@ -422,7 +421,7 @@ public class sparrow_sc : MonoBehaviour {
 					donar_to = Ana.aaaaBas.transform.rotation.eulerAngles.y;
 					rotkat = Random.Range(-75, 75);
 					donar_to += rotkat;
-					RotEmirVerEuler(donar_to , 0, 0.1f);
+					RotEmirVerEuler(0, donar_to, 0.1f);
 					bk = true;
 					bk_c = 0.0f;
 					bk_t = 0.2f;
@@ -600,6 +599,7 @@ public class sparrow_sc : MonoBehaviour {
 			yavaslatma_c+=Time.deltaTime;
 			if (yavaslatma_c>0.5f) {
 				yavaslatma_b=false;
+				yavaslatma_c=0;
 			}
 		}
 		

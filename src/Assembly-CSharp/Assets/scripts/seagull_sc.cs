@@ -205,8 +205,7 @@ public class seagull_sc : MonoBehaviour {
 					float DONMA_T;
 					if (mode_yilana == 0 || mode_yilana == 3) {
 						DONMA_T = 0;
-					}
-					if (mode_yilana == 1) {
+					} else if (mode_yilana == 1) {
 						DONMA_T = 5;
 					} else {
 						DONMA_T = Ana.donma2_t;
@@ -414,7 +413,7 @@ public class seagull_sc : MonoBehaviour {
 				int itaci = Random.Range (-75,75);
 				aci += itaci;
 			
-				RotEmirVerEuler(aci,0,0.1f);
+				RotEmirVerEuler(0,aci,0.1f);
 				
 				bk = true;
 				bk_c = 0;
@@ -588,6 +587,7 @@ public class seagull_sc : MonoBehaviour {
 			
 			if (yavaslatma_c > 0.5f) {
 				yavaslatma_b = false;
+				yavaslatma_c = 0;
 			}
 		}
 		

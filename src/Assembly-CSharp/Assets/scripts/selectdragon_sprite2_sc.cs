@@ -32,6 +32,7 @@ public class selectdragon_sprite2_sc : MonoBehaviour {
 		if (Ana.m9_b) return;
 		if ((Ana.select_m&2) > 0) {
             Ana.select_i = 1;
+            Ana.SaveSet();
             return;
         }
 	    if (Ana.select_gold >= 50) {

@@ -31,6 +31,7 @@ public class selectdragon_sprite3_sc : MonoBehaviour {
 		if (Ana.m9_b) return;
 		if ((Ana.select_m&4) > 0) {
             Ana.select_i = 2;
+            Ana.SaveSet();
             return;
         }
 	    if (Ana.select_gold >= 200) {

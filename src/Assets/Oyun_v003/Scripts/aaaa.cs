@@ -75,6 +75,7 @@ public class aaaa : MonoBehaviour
 		rdr = GameObject.Find("aaaardr");
 		
 		skin = GameObject.Find("dragon_skin");
+		rende = skin.renderer;
 	}
 	void Update()
 	{
@@ -525,7 +526,7 @@ public class aaaa : MonoBehaviour
       string t = cn.Substring(0,4);
       string t2 = t.Substring(0,2);
       char mm = cn[4];
-      if(t2 == "av")
+      if(t2 == "av" || t2 == "fi")
       {
 		  
 		 
@@ -729,5 +730,6 @@ public class aaaa : MonoBehaviour
             hiz = 0;
             sinek_b = false;
             Ana.snake_die = false;
+            rende.enabled = true;
 	}
 }

@@ -306,7 +306,7 @@ public class duck_sc : MonoBehaviour {
 					float gidecekaci = Ana.aaaaBas.transform.rotation.eulerAngles.y;
 					float rnd= Random.Range(-75,75);
 					gidecekaci+=rnd;
-					RotEmirVerEuler(gidecekaci,0,0.1f);
+					RotEmirVerEuler(0,gidecekaci,0.1f);
 					bk = true;
 			bk_c=0;
 			bk_t=0.2f;
@@ -445,6 +445,7 @@ public class duck_sc : MonoBehaviour {
 				yavaslatma_c+=Time.deltaTime;
 				if(yavaslatma_c>0.5f){
 					yavaslatma_b=false;
+					yavaslatma_c=0;
 				}
 			}
 		}

@@ -539,6 +539,12 @@ private static void NesneReset()
         av5_a [i].SendMessage ("Exp"); 
         av6_a [i].SendMessage ("Exp"); 
         av7_a [i].SendMessage ("Exp"); 
+        av8_a [i].SendMessage ("Exp"); 
+        av9_a [i].SendMessage ("Exp"); 
+        avA_a [i].SendMessage ("Exp"); 
+        avB_a [i].SendMessage ("Exp"); 
+        avC_a [i].SendMessage ("Exp"); 
+        avD_a [i].SendMessage ("Exp"); 
     }
 }
 
