@@ -125,6 +125,7 @@ public class PlayTests
 			p.StartLevel();
 			p.Do("wait 20");
 			GameObject kaya = GameObject.Find("kaya1");
+			Vector3 rock = kaya.transform.position;
 			foreach (string kind in new[] { "av1", "av2", "av3", "av4", "av5", "av6" })
 			{
 				GameObject bird = Play.BirdAhead(kind, 60);
@@ -132,7 +133,7 @@ public class PlayTests
 				{
 					kaya.transform.position = bird.transform.position;
 					p.Do("wait 1");
-					kaya.transform.position = new Vector3(-60, 3, -40);
+					kaya.transform.position = rock;
 					Vector3 a = bird.transform.position;
 					p.Do("wait 8");
 					Vector3 b = bird.transform.position;
