@@ -630,17 +630,17 @@ public class eagle_sc : MonoBehaviour {
 		rigidbody				.Sleep();
 	}
 	
-	void Imp(uint renk_zorluk){
-		uint	i1			=	renk_zorluk / 1000;
-		uint	i2			=	renk_zorluk % 1000;
+	void Imp(uint lev_av_no){
+		uint	lev_no			=	lev_av_no / 1000;
+		uint	av_no			=	lev_av_no % 1000;
 		
-		if(Ana.levs[i1].avlar[i2].renk   ==   2   ||   Ana.levs[i1].avlar[i2].renk   ==   3){
+		if(Ana.levs[lev_no].avlar[av_no].renk   ==   2   ||   Ana.levs[lev_no].avlar[av_no].renk   ==   3){
 			beyaz_b			=	true;
 		}	else	{
 			beyaz_b			=	false;
 		}
 		
-		rende					.material.mainTexture	=	tx[Ana.levs[i1].avlar[i2].renk];
+		rende					.material.mainTexture	=	tx[Ana.levs[lev_no].avlar[av_no].renk];
 	
 		rende					.enabled		=	true;
 		cldr					.enabled		=	true;
@@ -663,7 +663,7 @@ public class eagle_sc : MonoBehaviour {
 		float	gd,	gd2;
 		float	mzor	=	Ana.man_zorluk + 0.5f;
 		
-		gd						=	Ana.levs[i1].avlar[i2].hiz_p;
+		gd						=	Ana.levs[lev_no].avlar[av_no].hiz_p;
 		gd2						=	mzor * gd;
 		if(gd2 > 1.00f){gd2		=	1.00f;}
 		hiz_min_t				=	0.5f + 2.0f * (1 - gd2);
@@ -671,7 +671,7 @@ public class eagle_sc : MonoBehaviour {
 		hiz_t					=	1.00f;
 		
 		
-		gd						=	Ana.levs[i1].avlar[i2].hiz_v;
+		gd						=	Ana.levs[lev_no].avlar[av_no].hiz_v;
 		gd2						=	mzor * gd;
 		if(gd2 > 1.00f){gd2		=	1.00f;}
 		
@@ -680,7 +680,7 @@ public class eagle_sc : MonoBehaviour {
 		hiz						=	Ana.speedrun;
 		
 		
-		gd						=	Ana.levs[i1].avlar[i2].rot_p;
+		gd						=	Ana.levs[lev_no].avlar[av_no].rot_p;
 		gd2						=	mzor * gd;
 		if(gd2 > 1.00f){gd2		=	1.00f;}
 		
@@ -688,32 +688,32 @@ public class eagle_sc : MonoBehaviour {
 		rot_max_t				=	rot_min_t * 3;
 		rot_t					=	1.00f;
 		
-		gd						=	Ana.levs[i1].avlar[i2].rot_t;
+		gd						=	Ana.levs[lev_no].avlar[av_no].rot_t;
 		gd2						=	mzor * gd;
 		if(gd2 > 1.00f){gd2		=	1.00f;}
 		
 		roty_sertlik			=	0.1f + 1.9f * (1 - gd2);
 		roty_sertlik			*=	0.1f;
 		
-		gd						=	Ana.levs[i1].avlar[i2].rot_y;
+		gd						=	Ana.levs[lev_no].avlar[av_no].rot_y;
 		gd2						=	mzor * gd;
 		if(gd2 > 1.00f){gd2		=	1.00f;}
 		
 		roty_genis_min			=	5 + 17 * gd2;
 		roty_genis_max			=	roty_genis_min * 4;
 
-		gd						=	Ana.levs[i1].avlar[i2].rot_o;
+		gd						=	Ana.levs[lev_no].avlar[av_no].rot_o;
 		
 		rot_denge_o				=	0.1f + 0.8f * (1 - gd);
 		
-		gd						=	Ana.levs[i1].avlar[i2].ekA;
+		gd						=	Ana.levs[lev_no].avlar[av_no].ekA;
 		gd2						=	mzor * gd;
 		if(gd2 > 1.00f){gd2		=	1.00f;}
 		
 		rot_genis_min			=	1 + 7 * gd2;
 		rot_genis_max			=	rot_genis_min * 4;
 		
-		gd						=	Ana.levs[i1].avlar[i2].ekB;
+		gd						=	Ana.levs[lev_no].avlar[av_no].ekB;
 		gd2						=	mzor * gd;
 		if(gd2 > 1.00f){gd2		=	1.00f;}
 		

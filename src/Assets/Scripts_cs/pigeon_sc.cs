@@ -757,11 +757,11 @@ public class pigeon_sc : MonoBehaviour
         this.rigidbody.Sleep();
     }
 
-    void Imp(uint renk_zorluk)
+    void Imp(uint lev_av_no)
     {
-        uint renk = (uint)(renk_zorluk / 1000);
-        uint zorluk = renk_zorluk - (renk * 1000);
-        if (Ana.levs[renk].avlar[zorluk].renk == 2 || Ana.levs[renk].avlar[zorluk].renk == 3)
+        uint lev_no = (uint)(lev_av_no / 1000);
+        uint av_no = lev_av_no - (lev_no * 1000);
+        if (Ana.levs[lev_no].avlar[av_no].renk == 2 || Ana.levs[lev_no].avlar[av_no].renk == 3)
         {
             beyaz_b = true;
         }
@@ -769,7 +769,7 @@ public class pigeon_sc : MonoBehaviour
         {
             beyaz_b = false;
         }
-        rende.material.mainTexture = tx[Ana.levs[renk].avlar[zorluk].renk];
+        rende.material.mainTexture = tx[Ana.levs[lev_no].avlar[av_no].renk];
         rende.enabled = true;
         cldr.enabled = true;
         cldr.isTrigger = false;
@@ -789,7 +789,7 @@ public class pigeon_sc : MonoBehaviour
         float d, gercek_p, f;
         f = Ana.man_zorluk + 0.5f;
 
-        d = Ana.levs[renk].avlar[zorluk].hiz_p;
+        d = Ana.levs[lev_no].avlar[av_no].hiz_p;
         gercek_p = f * d;
         if (gercek_p > 1f)
         {
@@ -800,7 +800,7 @@ public class pigeon_sc : MonoBehaviour
         hiz_max_t = hiz_min_t * 4f;
         hiz_t = 1f;
 
-        d = Ana.levs[renk].avlar[zorluk].hiz_v;
+        d = Ana.levs[lev_no].avlar[av_no].hiz_v;
         gercek_p = f * d;
         if (gercek_p > 1f)
         {
@@ -811,7 +811,7 @@ public class pigeon_sc : MonoBehaviour
         hiz_max = hiz_min * 1.5f;
         hiz = Ana.speedrun;
 
-        d = Ana.levs[renk].avlar[zorluk].rot_p;
+        d = Ana.levs[lev_no].avlar[av_no].rot_p;
         gercek_p = f * d;
         if (gercek_p > 1f)
         {
@@ -822,7 +822,7 @@ public class pigeon_sc : MonoBehaviour
         rot_max_t = rot_min_t * 3f;
         rot_t = 1f;
 
-        d = Ana.levs[renk].avlar[zorluk].rot_t;
+        d = Ana.levs[lev_no].avlar[av_no].rot_t;
         gercek_p = f * d;
         if (gercek_p > 1f)
         {
@@ -832,7 +832,7 @@ public class pigeon_sc : MonoBehaviour
         roty_sertlik = 0.1f + (1.9f * (1f - gercek_p));
         roty_sertlik *= 0.1f;
 
-        d = Ana.levs[renk].avlar[zorluk].rot_y;
+        d = Ana.levs[lev_no].avlar[av_no].rot_y;
         gercek_p = f * d;
         if (gercek_p > 1f)
         {
@@ -842,10 +842,10 @@ public class pigeon_sc : MonoBehaviour
         roty_genis_min = 5f + (17f * gercek_p);
         roty_genis_max = roty_genis_min * 4f;
 
-        d = Ana.levs[renk].avlar[zorluk].rot_o;
+        d = Ana.levs[lev_no].avlar[av_no].rot_o;
         rot_denge_o = 0.1f + (0.8f * (1f - d));
 
-        d = Ana.levs[renk].avlar[zorluk].ekA;
+        d = Ana.levs[lev_no].avlar[av_no].ekA;
         gercek_p = f * d;
         if (gercek_p > 1f)
         {
@@ -855,7 +855,7 @@ public class pigeon_sc : MonoBehaviour
         rot_genis_min = 1f + (7f * gercek_p);
         rot_genis_max = rot_genis_min * 4f;
 
-        d = Ana.levs[renk].avlar[zorluk].ekB;
+        d = Ana.levs[lev_no].avlar[av_no].ekB;
         gercek_p = f * d;
         if (gercek_p > 1f)
         {

@@ -806,13 +806,13 @@ public class baykus_sc : MonoBehaviour
 	}
 
 	
-	private void Imp(uint renk_zorluk)
+	private void Imp(uint lev_av_no)
 	{
-	uint l = renk_zorluk / 1000;
-	uint d = renk_zorluk % 1000;
+	uint lev_no = lev_av_no / 1000;
+	uint av_no = lev_av_no % 1000;
 
-	if(Ana.levs[l].avlar[d].renk == 2 || Ana.levs[l].avlar[d].renk == 3){beyaz_b = true;}else{beyaz_b = false;}
-	rende.material.mainTexture = tx[Ana.levs[l].avlar[d].renk];
+	if(Ana.levs[lev_no].avlar[av_no].renk == 2 || Ana.levs[lev_no].avlar[av_no].renk == 3){beyaz_b = true;}else{beyaz_b = false;}
+	rende.material.mainTexture = tx[Ana.levs[lev_no].avlar[av_no].renk];
 	rende.enabled = true;
 	cldr.enabled = true;
 	cldr.isTrigger = false;
@@ -835,46 +835,46 @@ public class baykus_sc : MonoBehaviour
 	float aaa;
 	float manz = Ana.man_zorluk + 0.5f;
 	
-	v = Ana.levs[l].avlar[d].hiz_p;
+	v = Ana.levs[lev_no].avlar[av_no].hiz_p;
 	aaa = manz * v; if(aaa > 1){aaa = 1;}
 	hiz_min_t = 0.5f + 2.0f * (1f - aaa);
 	hiz_max_t = hiz_min_t * 4;
 	hiz_t = 1;
 
-	v = Ana.levs[l].avlar[d].hiz_v;
+	v = Ana.levs[lev_no].avlar[av_no].hiz_v;
 	aaa = manz * v; if(aaa > 1){aaa = 1;}
 	hiz_min = (0.6f + 0.7f * aaa) * Ana.speedrun;
 	hiz_max = hiz_min * 1.5f;
 	hiz = Ana.speedrun;
 
 
-	v = Ana.levs[l].avlar[d].rot_p;
+	v = Ana.levs[lev_no].avlar[av_no].rot_p;
 	aaa = manz * v; if(aaa > 1){aaa = 1;}
 	rot_min_t = 0.1f + 0.5f * (1f - aaa);
 	rot_max_t = rot_min_t * 3;
 	rot_t = 1;	
 
-	v = Ana.levs[l].avlar[d].rot_t;
+	v = Ana.levs[lev_no].avlar[av_no].rot_t;
 	aaa = manz * v; if(aaa > 1){aaa = 1;}
 	roty_sertlik = 0.1f + 1.9f * (1f - aaa);
 	roty_sertlik *= 0.1f;
 
 
-	v = Ana.levs[l].avlar[d].rot_y;
+	v = Ana.levs[lev_no].avlar[av_no].rot_y;
 	aaa = manz * v; if(aaa > 1){aaa = 1;}
 	roty_genis_min = 5f + 17 * aaa;
 	roty_genis_max = roty_genis_min * 4;	
 
-	v = Ana.levs[l].avlar[d].rot_o;
+	v = Ana.levs[lev_no].avlar[av_no].rot_o;
 	rot_denge_o = 0.1f + 0.8f * (1f - v);
 
-	v = Ana.levs[l].avlar[d].ekA;
+	v = Ana.levs[lev_no].avlar[av_no].ekA;
 	aaa = manz * v; if(aaa > 1){aaa = 1;}
 	rot_genis_min = 1f + 7 * aaa;
 	rot_genis_max = rot_genis_min * 4;	
 
 	
-	v = Ana.levs[l].avlar[d].ekB;
+	v = Ana.levs[lev_no].avlar[av_no].ekB;
 	aaa = manz * v; if(aaa > 1){aaa = 1;}
 	zor_x = aaa;
 

@@ -651,15 +651,15 @@ public class duck_sc : MonoBehaviour {
 	float cl_x,cl_y,cl_z;
 	bool carpzip=false;
 	
-	void Imp(uint renk_zorluk){
-		uint kuslar_i = renk_zorluk/1000;
-		uint kus_cinsi = renk_zorluk%1000;
-		if(Ana.levs[kuslar_i].avlar[kus_cinsi].renk==2 || Ana.levs[kuslar_i].avlar[kus_cinsi].renk==3){
+	void Imp(uint lev_av_no){
+		uint lev_no = lev_av_no/1000;
+		uint av_no = lev_av_no%1000;
+		if(Ana.levs[lev_no].avlar[av_no].renk==2 || Ana.levs[lev_no].avlar[av_no].renk==3){
 			beyaz_b=true;
 		}else{
 			beyaz_b=false;
 		}
-		rende.material.mainTexture = tx[Ana.levs[kuslar_i].avlar[kus_cinsi].renk];
+		rende.material.mainTexture = tx[Ana.levs[lev_no].avlar[av_no].renk];
 
 		rende.enabled = true;
 		cldr.enabled=true;
@@ -683,7 +683,7 @@ public class duck_sc : MonoBehaviour {
 		float zor = 0.5f;
 		float zor1 = 0.5f;
 		
-		zor =Ana.levs[kuslar_i].avlar[kus_cinsi].hiz_p;
+		zor =Ana.levs[lev_no].avlar[av_no].hiz_p;
 		zor1 = kiyas*zor;
 		if(zor1>1){
 			zor1=1;
@@ -692,7 +692,7 @@ public class duck_sc : MonoBehaviour {
 		hiz_max_t = hiz_min_t*4;
 		hiz_t=1;
 		
-		zor =Ana.levs[kuslar_i].avlar[kus_cinsi].hiz_v;
+		zor =Ana.levs[lev_no].avlar[av_no].hiz_v;
 		zor1 = kiyas*zor;
 		if(zor1>1){
 			zor1=1;
@@ -701,7 +701,7 @@ public class duck_sc : MonoBehaviour {
 		hiz_max = hiz_min*1.5f;
 		hiz = Ana.speedrun;
 
-		zor =Ana.levs[kuslar_i].avlar[kus_cinsi].rot_p;
+		zor =Ana.levs[lev_no].avlar[av_no].rot_p;
 		zor1 = kiyas*zor;
 		if(zor1>1){
 			zor1=1;
@@ -710,7 +710,7 @@ public class duck_sc : MonoBehaviour {
 		rot_max_t = rot_min_t*3;
 		rot_t=1;
 		
-		zor =Ana.levs[kuslar_i].avlar[kus_cinsi].rot_t;
+		zor =Ana.levs[lev_no].avlar[av_no].rot_t;
 		zor1 = kiyas*zor;
 		if(zor1>1){
 			zor1=1;
@@ -718,7 +718,7 @@ public class duck_sc : MonoBehaviour {
 		roty_sertlik = 0.1f+(1.9f)*(1-zor1);
 		roty_sertlik*=0.1f;
 		
-		zor =Ana.levs[kuslar_i].avlar[kus_cinsi].rot_y;
+		zor =Ana.levs[lev_no].avlar[av_no].rot_y;
 		zor1 = kiyas*zor;
 		if(zor1>1){
 			zor1=1;
@@ -726,10 +726,10 @@ public class duck_sc : MonoBehaviour {
 		roty_genis_min = 5+17f*zor1;
 		roty_genis_max = roty_genis_min*4;
 		
-		zor =Ana.levs[kuslar_i].avlar[kus_cinsi].rot_o;
+		zor =Ana.levs[lev_no].avlar[av_no].rot_o;
 		rot_denge_o = 0.1f+(0.8f)*(1-zor);
 
-		zor =Ana.levs[kuslar_i].avlar[kus_cinsi].ekA;
+		zor =Ana.levs[lev_no].avlar[av_no].ekA;
 		zor1 = kiyas*zor;
 		if(zor1>1){
 			zor1=1;
@@ -737,7 +737,7 @@ public class duck_sc : MonoBehaviour {
 		rot_genis_min = 1+7f*zor1;
 		rot_genis_max = rot_genis_min*4;
 		
-		zor =Ana.levs[kuslar_i].avlar[kus_cinsi].ekB;
+		zor =Ana.levs[lev_no].avlar[av_no].ekB;
 		zor1 = kiyas*zor;
 		if(zor1>1){
 			zor1=1;

@@ -779,18 +779,18 @@ public class seagull_sc : MonoBehaviour {
 	}
 
 
-	void Imp (uint renk_zorluk) {
+	void Imp (uint lev_av_no) {
 
-		uint ind = renk_zorluk/1000;
-		uint ind2 = renk_zorluk%1000;
+		uint lev_no = lev_av_no/1000;
+		uint av_no = lev_av_no%1000;
 
-		if ((Ana.levs[ind].avlar[ind2].renk == 2)||(Ana.levs[ind].avlar[ind2].renk == 3)) {
+		if ((Ana.levs[lev_no].avlar[av_no].renk == 2)||(Ana.levs[lev_no].avlar[av_no].renk == 3)) {
 			beyaz_b = true;
 		} else {
 			beyaz_b = false;
 		}
 
-		rende.material.mainTexture = tx[Ana.levs[ind].avlar[ind2].renk];
+		rende.material.mainTexture = tx[Ana.levs[lev_no].avlar[av_no].renk];
 		rende.enabled = true;
 		
 
@@ -819,7 +819,7 @@ public class seagull_sc : MonoBehaviour {
 		float hedef;
 		float zor = Ana.man_zorluk + 0.5f;
 		
-		temp = Ana.levs[ind].avlar[ind2].hiz_p;
+		temp = Ana.levs[lev_no].avlar[av_no].hiz_p;
 		hedef = zor*temp;
 		if (hedef > 1) hedef = 1;
 		
@@ -828,7 +828,7 @@ public class seagull_sc : MonoBehaviour {
 		hiz_t = 1f;
 
 		
-		temp =Ana.levs[ind].avlar[ind2].hiz_v;
+		temp =Ana.levs[lev_no].avlar[av_no].hiz_v;
 		hedef = zor*temp;		
 		if (hedef > 1) hedef = 1;
 	
@@ -840,7 +840,7 @@ public class seagull_sc : MonoBehaviour {
 
 
 
-		temp = Ana.levs[ind].avlar[ind2].rot_p;
+		temp = Ana.levs[lev_no].avlar[av_no].rot_p;
 		hedef = zor*temp;
 		if (hedef > 1) hedef = 1;
 
@@ -849,31 +849,31 @@ public class seagull_sc : MonoBehaviour {
 		rot_t = 1f;
 		
 
-		temp = Ana.levs[ind].avlar[ind2].rot_t;
+		temp = Ana.levs[lev_no].avlar[av_no].rot_t;
 		hedef = zor*temp;
 		if (hedef > 1) hedef = 1;
 
 		roty_sertlik = 0.1f + 1.9f*(1-hedef);
 		roty_sertlik *= 0.1f;
 		
-		temp = Ana.levs[ind].avlar[ind2].rot_y;
+		temp = Ana.levs[lev_no].avlar[av_no].rot_y;
 		hedef = zor*temp;
 		if (hedef > 1) hedef = 1;
 
 		roty_genis_min = 5 + 17*hedef;
 		roty_genis_max = roty_genis_min*4;
 
-		temp = Ana.levs[ind].avlar[ind2].rot_o;
+		temp = Ana.levs[lev_no].avlar[av_no].rot_o;
 		rot_denge_o = 0.1f + 0.8f*(1-temp);
 		
-		temp = Ana.levs[ind].avlar[ind2].ekA;
+		temp = Ana.levs[lev_no].avlar[av_no].ekA;
 		hedef = zor*temp;
 		if (hedef > 1) hedef = 1;
 
 		rot_genis_min = 1 + 7*hedef;
 		rot_genis_max = rot_genis_min*4;
 
-		temp = Ana.levs[ind].avlar[ind2].ekB;
+		temp = Ana.levs[lev_no].avlar[av_no].ekB;
 		hedef = zor*temp;
 		if (hedef > 1) hedef = 1;
 

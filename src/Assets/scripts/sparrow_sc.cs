@@ -791,18 +791,18 @@ public class sparrow_sc : MonoBehaviour {
 		rigidbody.Sleep();
 	}
 	
-	void Imp(uint renk_zorluk) {
+	void Imp(uint lev_av_no) {
 		
-		uint renk = renk_zorluk/1000;
-		uint zorl = renk_zorluk%1000;
+		uint lev_no = lev_av_no/1000;
+		uint av_no = lev_av_no%1000;
 		
-		if (Ana.levs[renk].avlar[zorl].renk == 2 || Ana.levs[renk].avlar[zorl].renk == 3) {
+		if (Ana.levs[lev_no].avlar[av_no].renk == 2 || Ana.levs[lev_no].avlar[av_no].renk == 3) {
 			beyaz_b = true;
 		}else {
 			beyaz_b = false;
 		}
 		
-		rende.material.mainTexture = tx[Ana.levs[renk].avlar[zorl].renk];
+		rende.material.mainTexture = tx[Ana.levs[lev_no].avlar[av_no].renk];
 		rende.enabled = true;
 		cldr.enabled = true;
 		cldr.isTrigger = false;
@@ -826,46 +826,46 @@ public class sparrow_sc : MonoBehaviour {
 		
 		float i, ix;
 		float bas = Ana.man_zorluk + 0.5f; 
-		i = Ana.levs[renk].avlar[zorl].hiz_p;
+		i = Ana.levs[lev_no].avlar[av_no].hiz_p;
 		ix = bas * i;
 		if (ix > 1) ix = 1.0f;
 		hiz_min_t = 0.5f + 2f*(1f-ix);
 		hiz_max_t = hiz_min_t * 4;
 		hiz_t = 1.0f;
-		i = Ana.levs[renk].avlar[zorl].hiz_v;
+		i = Ana.levs[lev_no].avlar[av_no].hiz_v;
 		ix = bas * i;
 		if (ix > 1) ix = 1.0f;
 		hiz_min = (0.6f + 0.7f*(ix)) * Ana.speedrun;
 		hiz_max = hiz_min * 1.5f;
 		hiz = Ana.speedrun;
 		
-		i = Ana.levs[renk].avlar[zorl].rot_p;
+		i = Ana.levs[lev_no].avlar[av_no].rot_p;
 		ix = bas * i;
 		if (ix > 1) ix = 1.0f;
 		rot_min_t = 0.1f + 0.5f*(1f-ix);
 		rot_max_t = rot_min_t * 3f;
 		rot_t = 1.0f;
-		i = Ana.levs[renk].avlar[zorl].rot_t;
+		i = Ana.levs[lev_no].avlar[av_no].rot_t;
 		ix = bas * i;
 		if (ix > 1) ix = 1.0f;
 		roty_sertlik = 0.1f + 1.9f * (1f-ix);
 		roty_sertlik *= 0.1f;
-		i = Ana.levs[renk].avlar[zorl].rot_y;
+		i = Ana.levs[lev_no].avlar[av_no].rot_y;
 		ix = bas * i;
 		if (ix > 1) ix = 1.0f;
 		roty_genis_min = 5f + 17f * (ix);
 		roty_genis_max = roty_genis_min * 4f;
 		
-		i = Ana.levs[renk].avlar[zorl].rot_o;
+		i = Ana.levs[lev_no].avlar[av_no].rot_o;
 		rot_denge_o =  0.1f + 0.8f * (1f-i);
 		
-		i = Ana.levs[renk].avlar[zorl].ekA;
+		i = Ana.levs[lev_no].avlar[av_no].ekA;
 		ix = bas * i;
 		if (ix > 1) ix = 1.0f;
 		rot_genis_min = 1f + 7f * ix;
 		rot_genis_max = rot_genis_min * 4f;
 		
-		i = Ana.levs[renk].avlar[zorl].ekB;
+		i = Ana.levs[lev_no].avlar[av_no].ekB;
 		ix = bas * i;
 		if (ix > 1) ix = 1.0f;
 		zor_x = ix;
