@@ -659,10 +659,10 @@ UICamera.currentCamera.clearFlags=CameraClearFlags.Nothing;
 							}
 						case 1:{
 							if(Ana.zaman==0.0f){
-							Ana.engbitti_label.text = Ana.dil_l[Ana.set_dil][38]+"!!!";
+							Ana.enbitti_label.text = Ana.dil_l[Ana.set_dil][38]+"!!!";
 							}
 							else{
-								Ana.engbitti_label.text = Ana.dil_l[Ana.set_dil][37]+"!!!";
+								Ana.enbitti_label.text = Ana.dil_l[Ana.set_dil][37]+"!!!";
 							}
 							if(Ana.enbitti_sprite!=null){
 							Ana.enbitti_sprite.GetComponentInChildren<UITweener>().enabled=true;

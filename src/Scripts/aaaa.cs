@@ -476,7 +476,7 @@ public class aaaa : MonoBehaviour
 		{
 			if(!Input.GetKey("up"))NotRun();
 		}
-		if(Ana.ctr_zoom_b)BtWalk();
+		if(Ana.ctrl_zoom_b)BtWalk();
 		else
 		{
 			if(!Input.GetKey("w"))BtWalkNot();

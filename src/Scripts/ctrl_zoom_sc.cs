@@ -8,6 +8,6 @@ public class ctrl_zoom_sc : MonoBehaviour {
 	void Update () {}
 	
 	void	OnPress(bool basili){
-		Ana.ctr_zoom_b	=	basili;
+		Ana.ctrl_zoom_b	=	basili;
 	}
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 public class enbitti_label_sc : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
-		Ana.engbitti_label	=	gameObject.GetComponentInParent<UILabel>();
+		Ana.enbitti_label	=	gameObject.GetComponentInParent<UILabel>();
 	}
 	
 	// Update is called once per frame

@@ -40,7 +40,7 @@ public static Vector3[] v3_cevre;
 public static bool run_b;
 public static GameObject uiroot;
 public static Rect ctrl_run_rect;
-public static bool ctrl_run_b, ctrl_zehir_b, ctrl_uc_b, ctr_zoom_b, ctrl_walk_b, ctrl_creep_b, ctrl_paw_b, ctrl_attack_b, ctrl_jump_b;
+public static bool ctrl_run_b, ctrl_zehir_b, ctrl_uc_b, ctrl_zoom_b, ctrl_walk_b, ctrl_creep_b, ctrl_paw_b, ctrl_attack_b, ctrl_jump_b;
 public static UILabel ctrl_puan, ctrl_time, ctrl_zehirlabel, ctrl_uclabel, select_youhavegold;
 public static UISlider ctrl_enerji;
 public static UISlider Slider_music_sets, Slider_sound_sets, Slider_sensor_sets, Slider_grafik_sets, Slider_music2_sets, Slider_sound2_sets;
@@ -49,7 +49,7 @@ public static GameObject panel_play, panel_ctrl, panel_pause, panel_bg, panel_le
 public static UICamera uicam;
 public static Vector2 lev1pos, lev1sca;
 public static float hizcarpan;
-public static UILabel fps_label, missionok_label, aferinnewscore_label, aferinmaxscore_label, puan1, puan2, puan3, engbitti_label;
+public static UILabel fps_label, missionok_label, aferinnewscore_label, aferinmaxscore_label, puan1, puan2, puan3, enbitti_label;
 public static UILabel GL_play_level, GL_play_high, GL_play_mission, GL_oyna_mission, GL_aferin_level, GL_gameover_level, Label_gorev, GLabel_play_missioncap, GLabel_play_play;
 public static UILabel GL_settings_cap, GL_settings_music, GL_settings_sound, GL_settings_graphic, GL_settings_sensor, GL_settings_low1, GL_settings_low2, GL_settings_high1, GL_settings_high2, GL_settings_language;
 public static UILabel GL_credits_cap, GL_credits_thankyou, GL_credits_yapan, GL_credits_kod, GL_credits_asset, GL_credits_thank;
@@ -498,7 +498,7 @@ public static void Baslat() {
     
     speedrun=10; speed=0.0005f; hizcarpan=1;
     joy_go.transform.rotation = Quaternion.Euler(0,0,0);    
-    ctrl_run_b=false;ctrl_zehir_b=false;ctrl_uc_b=false;ctr_zoom_b=false;
+    ctrl_run_b=false;ctrl_zehir_b=false;ctrl_uc_b=false;ctrl_zoom_b=false;
 
     m5b=0;m5_t=0;m5_reg=0;m5a=0;m4a=0;m7a=0;m8a=0;
     
