@@ -38,7 +38,7 @@ public class MenuMono : MonoBehaviour
 			else{
 				xx="v"+ax.ToString();
 			}
-			Ana.lev_go[ix] =(GameObject) GameObject.Find(xx);
+			Ana.lev_go[ix] = GameObject.Find(xx);
 		}
 		
 		
@@ -841,7 +841,7 @@ UICamera.currentCamera.clearFlags=CameraClearFlags.Nothing;
 	
 	void ScrollAyarla(){
 		if(Ana.scrollView!=null){
-				float selected_lev_no_fl = (float)Ana.selected_lev_no;
+				float selected_lev_no_fl = Ana.selected_lev_no;
 				
 				if(selected_lev_no_fl<0){
 					selected_lev_no_fl = 0;

@@ -998,7 +998,7 @@ public static void PuanAddZehir(uint a)
     select_gold++;
     
     float hizf = zehir_t/0.016f ;
-    float puanf=(float)a*hizf;
+    float puanf=a*hizf;
     uint puana=(uint)puanf;
     if(puana<10)
     {puana=10;}

@@ -273,7 +273,7 @@ public class Genel : MonoBehaviour
 
     k = SiradakiValue(j, ref m);
     a = Convert.ToInt32(k);
-    Ana.levs[j].dk = (float)a;
+    Ana.levs[j].dk = a;
 
     k = SiradakiValue(j, ref m);
     a = Convert.ToInt32(k);
@@ -301,11 +301,11 @@ public class Genel : MonoBehaviour
 
     k = SiradakiValue(j, ref m);
     a = Convert.ToInt32(k);
-    Ana.levs[j].zaman = (float)a;
+    Ana.levs[j].zaman = a;
 
     k = SiradakiValue(j, ref m);
     a = Convert.ToInt32(k);
-    Ana.levs[j].ucus = (float)a;
+    Ana.levs[j].ucus = a;
 
     k = SiradakiValue(j, ref m);
     a = Convert.ToInt32(k);
@@ -313,15 +313,15 @@ public class Genel : MonoBehaviour
 
     k = SiradakiValue(j, ref m);
     a = Convert.ToInt32(k);
-    Ana.levs[j].yakın_mes = (float)a;
+    Ana.levs[j].yakın_mes = a;
 
     k = SiradakiValue(j, ref m);
     a = Convert.ToInt32(k);
-    Ana.levs[j].kovala_mes = (float)a;
+    Ana.levs[j].kovala_mes = a;
 
     k = SiradakiValue(j, ref m);
     a = Convert.ToInt32(k);
-    Ana.levs[j].uzak_mes = (float)a;
+    Ana.levs[j].uzak_mes = a;
 
 
     k = SiradakiValue(j, ref m);

@@ -31,8 +31,8 @@ public class levels_scrollwiev_sc : MonoBehaviour
         float cruk = 0.4722f;
 
         float cme = 1.0f / 360f;
-        float crsx = (float)Ana.uiroot.transform.lossyScale.x;
-        float crsy = (float)Ana.uiroot.transform.lossyScale.y;
+        float crsx = Ana.uiroot.transform.lossyScale.x;
+        float crsy = Ana.uiroot.transform.lossyScale.y;
 
         float crru = crsx / cme;
 

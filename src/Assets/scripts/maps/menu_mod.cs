@@ -57,7 +57,7 @@ public class menu_mod : MonoBehaviour
                 {
                     if (!z_basarili)
                     {
-                        int r = Random.Range((int)-180, (int)180);
+                        int r = Random.Range(-180, 180);
                         Ana.play_cam.transform.Rotate(0f, 0f, 0f);
                         Ana.play_cam.transform.rotation = Quaternion.Euler(90, r, 0f);
                         Ana.play_cam.transform.position = new Vector3(Ana.aaaaBas.transform.position.x, 45f, Ana.aaaaBas.transform.position.z);
