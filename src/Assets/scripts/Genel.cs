@@ -239,14 +239,12 @@ public class Genel : MonoBehaviour
   {
     string ane;
     int r;
-    int t;
 
     r = levels_sc.lev[a].IndexOf(',', q);
     ane = levels_sc.lev[a].Substring(q, r - q);
 
 
-    t = r + 1;
-    q = t;
+    q = r + 1;
 
     return ane;
   }

@@ -32,7 +32,6 @@ public class levels_scrollwiev_sc : MonoBehaviour
 
         float cme = 1.0f / 360f;
         float crsx = Ana.uiroot.transform.lossyScale.x;
-        float crsy = Ana.uiroot.transform.lossyScale.y;
 
         float crru = crsx / cme;
 

@@ -3,10 +3,6 @@ using UnityEngine;
 public class menu_playbuton_sc : MonoBehaviour
 {
 
-    public menu_playbuton_sc()
-    {
-    }
-
 	// Use this for initialization
 	void Start()
 	{

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class menu_playwin_close_sc : MonoBehaviour
 {
-    public menu_playwin_close_sc()
-    {
-    }
-
 	// Use this for initialization
 	void Start()
 	{

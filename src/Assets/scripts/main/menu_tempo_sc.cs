@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class menu_tempo_sc : MonoBehaviour
 {
-    public menu_tempo_sc()
-    {
-    }
-
     void Awake()
     {
         Ana.uipoplist_play_tempo = gameObject.GetComponent<UIPopupList>();

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class my_goanl_sc : MonoBehaviour
 {
-    public my_goanl_sc()
-    {
-    }
-
     void Awake()
     {
 

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class menu_pause_replay_sc : MonoBehaviour
 {
-    public menu_pause_replay_sc()
-    {
-    }
-
 	// Use this for initialization
 	void Start()
 	{

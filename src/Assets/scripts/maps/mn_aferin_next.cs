@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class mn_aferin_next : MonoBehaviour
 {
-    public mn_aferin_next()
-    {
-    }
-
 	// Use this for initialization
 	void Start()
 	{

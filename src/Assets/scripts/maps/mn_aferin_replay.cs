@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class mn_aferin_replay : MonoBehaviour
 {
-    public mn_aferin_replay()
-    {
-    }
-
 	// Use this for initialization
 	void Start()
 	{

@@ -5,18 +5,11 @@ public class mn_zehirsayisi : MonoBehaviour
     private const int X_OFS = 0;
     private const int Y_OFS = 0; 
 
-    public mn_zehirsayisi()
-    {
-    }
-
 	// Use this for initialization
 	void Start()
 	{
-        int sw = Screen.width;
-        int sh = Screen.height;
-
-        int xof = 0 + 16 + 0;
-        int yof = 0 + 64 + 0;
+        int xof = X_OFS + 16;
+        int yof = Y_OFS + 64;
 
         Vector2 off = new Vector2(xof,yof);
 

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class music_sets_sc : MonoBehaviour
 {
-    public music_sets_sc()
-    {
-    }
-
 	// Use this for initialization
 	void Start()
 	{

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class nisan_sprite : MonoBehaviour
 {
-    public nisan_sprite()
-    {
-    }
-
 	// Use this for initialization
 	void Start()
 	{

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class pause_cam_sc : MonoBehaviour
 {
-    public pause_cam_sc()
-    {
-    }
-
     void Awake()
     {
         Ana.uipoplist_pause_cam = gameObject.GetComponent<UIPopupList>();

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class pause_main_sc : MonoBehaviour
 {
-    public pause_main_sc()
-    {
-    }
-
 	// Use this for initialization
 	void Start()
 	{
@@ -24,12 +20,11 @@ public class pause_main_sc : MonoBehaviour
 
         Ana.m = 0;
 
-        byte al = 0;
-        Ana.m4a = al;
-        Ana.m7a = al;
+        Ana.m4a = 0;
+        Ana.m7a = 0;
 
-        Ana.m5b = al;
-        Ana.m5a = al;
+        Ana.m5b = 0;
+        Ana.m5a = 0;
 
         Ana.re_b = true;
 

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class pause_music_sc : MonoBehaviour
 {
-    public pause_music_sc()
-    {
-    }
-
 	// Use this for initialization
 	void Start()
 	{

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class pause_resume_sc : MonoBehaviour
 {
-    public pause_resume_sc()
-    {
-    }
-
 	// Use this for initialization
 	void Start()
 	{

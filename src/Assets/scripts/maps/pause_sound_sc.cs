@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class pause_sound_sc : MonoBehaviour
 {
-    public pause_sound_sc()
-    {
-    }
-
 	// Use this for initialization
 	void Start()
 	{

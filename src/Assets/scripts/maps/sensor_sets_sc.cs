@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class sensor_sets_sc : MonoBehaviour
 {
-    public sensor_sets_sc()
-    {
-    }
-
 	// Use this for initialization
 	void Start()
 	{

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class sound_sets_sc : MonoBehaviour
 {
-    public sound_sets_sc()
-    {
-    }
-
 	// Use this for initialization
 	void Start()
 	{

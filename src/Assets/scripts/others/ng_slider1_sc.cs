@@ -3,10 +3,6 @@ using UnityEngine;
 public class ng_slider1_sc : MonoBehaviour
 {
     private UISlider slider1;
-    public ng_slider1_sc()
-    {
-    }
-
 	// Use this for initialization
 	void Start()
 	{
