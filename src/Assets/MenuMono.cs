@@ -1,14 +1,5 @@
 using UnityEngine;
 using System;
- 
- 
- 
-using System.Net.Sockets;
- 
-using System;
-using System.Security.Cryptography;
-using UnityEngine;
-using UnityEngine.UI;
 
 public class MenuMono : MonoBehaviour
 {

@@ -114,15 +114,3 @@ namespace UnityEngine
 		public static void LogException(Exception e) { errorCount++; output.WriteLine("[exception] " + e); }
 	}
 }
-
-namespace UnityEngine.UI
-{
-	// MenuMono names this namespace (`using UnityEngine.UI;`) and uses none of its types; this marker lets it exist.
-	internal static class NamespaceMarker { }
-}
-
-namespace UnityEngine.Profiling
-{
-	// Genel names this namespace (`using UnityEngine.Profiling;`) and uses none of its types; this marker lets it exist.
-	internal static class NamespaceMarker { }
-}

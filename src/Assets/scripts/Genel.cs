@@ -1,9 +1,6 @@
 using UnityEngine;
-using System.Xml.Serialization;
 
 using System;
-
-using UnityEngine.Profiling;
 
 public class Genel : MonoBehaviour
 {
