@@ -47,9 +47,9 @@ public class eagle_sc : MonoBehaviour {
 		an2				=	"glideNormal";
 		an3				=	"deathFloor";
 		an4				=	"swim";
-		ParticleSystem[]	psss				=	gameObject.GetComponentsInChildren<ParticleSystem>();
-		alev_ps				=	psss[0];
-		patla_ps			=	psss[1];
+		ParticleSystem[]	ps				=	gameObject.GetComponentsInChildren<ParticleSystem>();
+		alev_ps				=	ps[0];
+		patla_ps			=	ps[1];
 		AudioSource[]	ass				=	gameObject.GetComponents<AudioSource>();
 		as_1			=	ass[0];
 		as_2			=	ass[1];
@@ -184,13 +184,13 @@ public class eagle_sc : MonoBehaviour {
 	}
 	
 	void Yilana(){
-		float	d			=	Vector3.Distance(pos, Ana.aaaaBas.transform.position);
+		float	mesa			=	Vector3.Distance(pos, Ana.aaaaBas.transform.position);
 		
-		if(d < Ana.yakin_mesa){
+		if(mesa < Ana.yakin_mesa){
 			mode_yilana		=	1;
-		}	else	if(d < Ana.kova_mesa){
+		}	else	if(mesa < Ana.kova_mesa){
 			mode_yilana		=	2;
-		}	else	if(d > Ana.uzak_mesa){
+		}	else	if(mesa > Ana.uzak_mesa){
 			mode_yilana		=	3;
 		}	else	{
 			mode_yilana		=	0;
@@ -393,24 +393,24 @@ public class eagle_sc : MonoBehaviour {
 			rot_dx			=	Time.deltaTime * rot_nihai_x / rot_hedef_t;
 			rot_dy			=	Time.deltaTime * rot_nihai_y / rot_hedef_t;
 					
-			float	d;
-			d	=	Mathf.Abs(rot_nihai_x) - Mathf.Abs(rot_top_x);
+			float	kalan;
+			kalan	=	Mathf.Abs(rot_nihai_x) - Mathf.Abs(rot_top_x);
 			
-			if(d < Mathf.Abs(rot_dx)){
-				rot_dx		=	Mathf.Sign(rot_dx) * d;
+			if(kalan < Mathf.Abs(rot_dx)){
+				rot_dx		=	Mathf.Sign(rot_dx) * kalan;
 				rot_sureci_b	=	false;
 			}
 			
-			d	=	Mathf.Abs(rot_nihai_y) - Mathf.Abs(rot_top_y);
-			if(d < Mathf.Abs(rot_dy)){
-				rot_dy		=	Mathf.Sign(rot_dy) * d;
+			kalan	=	Mathf.Abs(rot_nihai_y) - Mathf.Abs(rot_top_y);
+			if(kalan < Mathf.Abs(rot_dy)){
+				rot_dy		=	Mathf.Sign(rot_dy) * kalan;
 				rot_sureci_b	=	false;
 			}
 			
-			float	gd_x	=	transform.rotation.eulerAngles.x;
-			float	gd_y	=	transform.rotation.eulerAngles.y;
+			float	aci_x	=	transform.rotation.eulerAngles.x;
+			float	aci_y	=	transform.rotation.eulerAngles.y;
 			
-			transform.rotation 	= 	Quaternion.Euler(gd_x + rot_dx, gd_y + rot_dy, transform.rotation.eulerAngles.z);
+			transform.rotation 	= 	Quaternion.Euler(aci_x + rot_dx, aci_y + rot_dy, transform.rotation.eulerAngles.z);
 			
 			rot_top_x		+=	rot_dx;
 			rot_top_y		+=	rot_dy;
@@ -441,19 +441,19 @@ public class eagle_sc : MonoBehaviour {
 	void Mov(){
 		switch (mov_mode){
 			case 0:
-					float			hiz_q1	=		hiz	* 1.0f;
+					float			nihai_hiz	=		hiz	* 1.0f;
 					
 					if(mode_yilana  == 1  ||  mode_yilana  ==  2  ||  Ana.ates_kacismasi_b){
-						hiz_q1 				= 		Ana.speedrun * 2.5f;
+						nihai_hiz 				= 		Ana.speedrun * 2.5f;
 					}
 					
-					Vector3			vec	=	transform.position + transform.TransformDirection(Vector3.forward * hiz_q1 * Time.deltaTime);
-					transform.position	=	vec;	
+					Vector3			yeni_pos	=	transform.position + transform.TransformDirection(Vector3.forward * nihai_hiz * Time.deltaTime);
+					transform.position	=	yeni_pos;	
 				break;
 			
 			case 1:
-					Vector3			vec1	=	transform.position	+	transform.TransformDirection(Vector3.forward * hiz_sinirli * Time.deltaTime);
-					transform.position =	vec1;
+					Vector3			yavas_pos	=	transform.position	+	transform.TransformDirection(Vector3.forward * hiz_sinirli * Time.deltaTime);
+					transform.position =	yavas_pos;
 				break;
 			
 			case 2:
@@ -559,20 +559,20 @@ public class eagle_sc : MonoBehaviour {
 			return;
 		}
 		
-		string	str = co.collider.name + "12345";
-		char	c4	= str[4];
-		str			= str.Substring(0, 4);
+		string	ad = co.collider.name + "12345";
+		char	sayi	= ad[4];
+		ad			= ad.Substring(0, 4);
 		
-		if(str == "kaya"){
-			if(c4 == '3'  ||  c4 == '4'  ||  c4 == '5'){
+		if(ad == "kaya"){
+			if(sayi == '3'  ||  sayi == '4'  ||  sayi == '5'){
 				carpma			=	true;
 			}	else	{
 				carpzip			=	true;
 				yavaslatma_b	=	true;
 			}
-		}	else	if(str == "agac"){
+		}	else	if(ad == "agac"){
 			carpma				=	true;
-		}	else	if(str == "odun"   ||   str == "muce"   ||   str == "mant"){
+		}	else	if(ad == "odun"   ||   ad == "muce"   ||   ad == "mant"){
 			if(Ana.Sans(0.6f)){
 				carpzip			=	true;
 				yavaslatma_b	=	true;
@@ -587,10 +587,10 @@ public class eagle_sc : MonoBehaviour {
 	}
 	
 	void OnTriggerEnter(Collider co){
-		string i1	= 	co.ToString() + "12345";
-		i1			=	i1.Substring(0, 5);
+		string ad	= 	co.ToString() + "12345";
+		ad			=	ad.Substring(0, 5);
 		
-		if(i1 == "czehi"){
+		if(ad == "czehi"){
 			if(mode != 0){
 				mode			=	0;
 				Ana.PuanAddZehir(100);
@@ -660,64 +660,64 @@ public class eagle_sc : MonoBehaviour {
 		idle_min_t				=	0.50f;
 		idle_max_t				=	1.00f;
 		
-		float	gd,	gd2;
-		float	mzor	=	Ana.man_zorluk + 0.5f;
+		float	deger,	gercek_p;
+		float	carpan	=	Ana.man_zorluk + 0.5f;
 		
-		gd						=	Ana.levs[lev_no].avlar[av_no].hiz_p;
-		gd2						=	mzor * gd;
-		if(gd2 > 1.00f){gd2		=	1.00f;}
-		hiz_min_t				=	0.5f + 2.0f * (1 - gd2);
+		deger						=	Ana.levs[lev_no].avlar[av_no].hiz_p;
+		gercek_p						=	carpan * deger;
+		if(gercek_p > 1.00f){gercek_p		=	1.00f;}
+		hiz_min_t				=	0.5f + 2.0f * (1 - gercek_p);
 		hiz_max_t				=	hiz_min_t * 4;
 		hiz_t					=	1.00f;
 		
 		
-		gd						=	Ana.levs[lev_no].avlar[av_no].hiz_v;
-		gd2						=	mzor * gd;
-		if(gd2 > 1.00f){gd2		=	1.00f;}
+		deger						=	Ana.levs[lev_no].avlar[av_no].hiz_v;
+		gercek_p						=	carpan * deger;
+		if(gercek_p > 1.00f){gercek_p		=	1.00f;}
 		
-		hiz_min					=	(0.6f + 0.7f * gd2) * Ana.speedrun;
+		hiz_min					=	(0.6f + 0.7f * gercek_p) * Ana.speedrun;
 		hiz_max					=	hiz_min * 1.5f;
 		hiz						=	Ana.speedrun;
 		
 		
-		gd						=	Ana.levs[lev_no].avlar[av_no].rot_p;
-		gd2						=	mzor * gd;
-		if(gd2 > 1.00f){gd2		=	1.00f;}
+		deger						=	Ana.levs[lev_no].avlar[av_no].rot_p;
+		gercek_p						=	carpan * deger;
+		if(gercek_p > 1.00f){gercek_p		=	1.00f;}
 		
-		rot_min_t				=	0.1f + 0.5f * (1 - gd2);
+		rot_min_t				=	0.1f + 0.5f * (1 - gercek_p);
 		rot_max_t				=	rot_min_t * 3;
 		rot_t					=	1.00f;
 		
-		gd						=	Ana.levs[lev_no].avlar[av_no].rot_t;
-		gd2						=	mzor * gd;
-		if(gd2 > 1.00f){gd2		=	1.00f;}
+		deger						=	Ana.levs[lev_no].avlar[av_no].rot_t;
+		gercek_p						=	carpan * deger;
+		if(gercek_p > 1.00f){gercek_p		=	1.00f;}
 		
-		roty_sertlik			=	0.1f + 1.9f * (1 - gd2);
+		roty_sertlik			=	0.1f + 1.9f * (1 - gercek_p);
 		roty_sertlik			*=	0.1f;
 		
-		gd						=	Ana.levs[lev_no].avlar[av_no].rot_y;
-		gd2						=	mzor * gd;
-		if(gd2 > 1.00f){gd2		=	1.00f;}
+		deger						=	Ana.levs[lev_no].avlar[av_no].rot_y;
+		gercek_p						=	carpan * deger;
+		if(gercek_p > 1.00f){gercek_p		=	1.00f;}
 		
-		roty_genis_min			=	5 + 17 * gd2;
+		roty_genis_min			=	5 + 17 * gercek_p;
 		roty_genis_max			=	roty_genis_min * 4;
 
-		gd						=	Ana.levs[lev_no].avlar[av_no].rot_o;
+		deger						=	Ana.levs[lev_no].avlar[av_no].rot_o;
 		
-		rot_denge_o				=	0.1f + 0.8f * (1 - gd);
+		rot_denge_o				=	0.1f + 0.8f * (1 - deger);
 		
-		gd						=	Ana.levs[lev_no].avlar[av_no].ekA;
-		gd2						=	mzor * gd;
-		if(gd2 > 1.00f){gd2		=	1.00f;}
+		deger						=	Ana.levs[lev_no].avlar[av_no].ekA;
+		gercek_p						=	carpan * deger;
+		if(gercek_p > 1.00f){gercek_p		=	1.00f;}
 		
-		rot_genis_min			=	1 + 7 * gd2;
+		rot_genis_min			=	1 + 7 * gercek_p;
 		rot_genis_max			=	rot_genis_min * 4;
 		
-		gd						=	Ana.levs[lev_no].avlar[av_no].ekB;
-		gd2						=	mzor * gd;
-		if(gd2 > 1.00f){gd2		=	1.00f;}
+		deger						=	Ana.levs[lev_no].avlar[av_no].ekB;
+		gercek_p						=	carpan * deger;
+		if(gercek_p > 1.00f){gercek_p		=	1.00f;}
 		
-		zor_x					=	gd2;
+		zor_x					=	gercek_p;
 		
 		if(alev_ps.isPlaying)	{alev_ps.Stop();}
 		if(patla_ps.isPlaying)	{patla_ps.Stop();}

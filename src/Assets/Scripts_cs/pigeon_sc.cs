@@ -28,9 +28,9 @@ public class pigeon_sc : MonoBehaviour
         alev_ps = ps[0];
         patla_ps = ps[1];
 
-        AudioSource[] das = this.gameObject.GetComponents<AudioSource>();
-        as_1 = das[0];
-        as_2 = das[1];
+        AudioSource[] ass = this.gameObject.GetComponents<AudioSource>();
+        as_1 = ass[0];
+        as_2 = ass[1];
     }
 
     void LateUpdate()
@@ -66,23 +66,23 @@ public class pigeon_sc : MonoBehaviour
             {
                 if (!rende.isVisible)
                 {
-                    float od;
+                    float donma_t;
                     
                     if (mode_yilana == 0 || mode_yilana == 3)
                     {
-                        od = 0f;
+                        donma_t = 0f;
                     }
                     else if (mode_yilana == 1)
                     {
-                        od = 5f;
+                        donma_t = 5f;
                     }
                     else
                     {
-                        od = Ana.donma2_t;
+                        donma_t = Ana.donma2_t;
                     }
 
                     c_don += Time.deltaTime;
-                    if (c_don > od)
+                    if (c_don > donma_t)
                     {
                         c_don = 0f;
                         Don();
@@ -467,25 +467,25 @@ public class pigeon_sc : MonoBehaviour
 
             //SURECI BITIR KONTROL
             //X KONTROLU
-            float fVAR = Mathf.Abs(rot_nihai_x) - Mathf.Abs(rot_top_x);
-            if (fVAR < Mathf.Abs(rot_dx))
+            float kalan = Mathf.Abs(rot_nihai_x) - Mathf.Abs(rot_top_x);
+            if (kalan < Mathf.Abs(rot_dx))
             {
-                rot_dx = Mathf.Sign(rot_dx) * fVAR;
+                rot_dx = Mathf.Sign(rot_dx) * kalan;
                 rot_sureci_b = false;
             }
 
             //Y KONTROLU
-            fVAR = Mathf.Abs(rot_nihai_y) - Mathf.Abs(rot_top_y);
-            if (fVAR < Mathf.Abs(rot_dy))
+            kalan = Mathf.Abs(rot_nihai_y) - Mathf.Abs(rot_top_y);
+            if (kalan < Mathf.Abs(rot_dy))
             {
-                rot_dy = Mathf.Sign(rot_dy) * fVAR;
+                rot_dy = Mathf.Sign(rot_dy) * kalan;
                 rot_sureci_b = false;
             }
 
             //HAREKET VER
-            float eu_x = transform.rotation.eulerAngles.x;
-            float eu_y = transform.rotation.eulerAngles.y;
-            transform.rotation = Quaternion.Euler(eu_x + rot_dx, eu_y + rot_dy, transform.rotation.eulerAngles.z);
+            float aci_x = transform.rotation.eulerAngles.x;
+            float aci_y = transform.rotation.eulerAngles.y;
+            transform.rotation = Quaternion.Euler(aci_x + rot_dx, aci_y + rot_dy, transform.rotation.eulerAngles.z);
 
             //DURUM YENILE
             rot_top_x += rot_dx;
@@ -526,20 +526,20 @@ public class pigeon_sc : MonoBehaviour
         {
             case 0:
                 {
-                    float speed = hiz * 1f;
+                    float nihai_hiz = hiz * 1f;
                     if (mode_yilana == 1 || mode_yilana == 2 || Ana.ates_kacismasi_b)
                     {
-                        speed = Ana.speedrun * 2.5f;  //ZEHIR
+                        nihai_hiz = Ana.speedrun * 2.5f;  //ZEHIR
                     }
-                    Vector3 pos = this.transform.position + this.transform.TransformDirection((Vector3.forward * speed) * Time.deltaTime);
-                    this.transform.position = pos;
+                    Vector3 yeni_pos = this.transform.position + this.transform.TransformDirection((Vector3.forward * nihai_hiz) * Time.deltaTime);
+                    this.transform.position = yeni_pos;
                     break;
                 }
 
             case 1:
                 {
-                    Vector3 pos = this.transform.position + this.transform.TransformDirection((Vector3.forward * hiz_sinirli) * Time.deltaTime);
-                    this.transform.position = pos;
+                    Vector3 yeni_pos = this.transform.position + this.transform.TransformDirection((Vector3.forward * hiz_sinirli) * Time.deltaTime);
+                    this.transform.position = yeni_pos;
                     break;
                 }
 
@@ -685,12 +685,12 @@ public class pigeon_sc : MonoBehaviour
         }
 
         string ad = co.collider.name + "12345";
-        char k = ad[4];
+        char sayi = ad[4];
         ad = ad.Substring(0, 4);
         
         if (ad == "kaya")
         {
-            if (k=='3' || k=='4' || k=='5')
+            if (sayi=='3' || sayi=='4' || sayi=='5')
             {
                 carpma = true;
             }
@@ -725,9 +725,9 @@ public class pigeon_sc : MonoBehaviour
 
     void OnTriggerEnter(Collider co)
     {
-        string co_s = co + "12345";
-        co_s = co_s.Substring(0, 5);
-        if (co_s == "czehi" && mode!=0)
+        string ad = co + "12345";
+        ad = ad.Substring(0, 5);
+        if (ad == "czehi" && mode!=0)
         {
             mode = 0;
             Ana.PuanAddZehir(100u);
@@ -786,11 +786,11 @@ public class pigeon_sc : MonoBehaviour
         idle_min_t = 0.5f;
         idle_max_t = 1f;        
 
-        float d, gercek_p, f;
-        f = Ana.man_zorluk + 0.5f;
+        float deger, gercek_p, carpan;
+        carpan = Ana.man_zorluk + 0.5f;
 
-        d = Ana.levs[lev_no].avlar[av_no].hiz_p;
-        gercek_p = f * d;
+        deger = Ana.levs[lev_no].avlar[av_no].hiz_p;
+        gercek_p = carpan * deger;
         if (gercek_p > 1f)
         {
             gercek_p = 1f;
@@ -800,8 +800,8 @@ public class pigeon_sc : MonoBehaviour
         hiz_max_t = hiz_min_t * 4f;
         hiz_t = 1f;
 
-        d = Ana.levs[lev_no].avlar[av_no].hiz_v;
-        gercek_p = f * d;
+        deger = Ana.levs[lev_no].avlar[av_no].hiz_v;
+        gercek_p = carpan * deger;
         if (gercek_p > 1f)
         {
             gercek_p = 1f;
@@ -811,8 +811,8 @@ public class pigeon_sc : MonoBehaviour
         hiz_max = hiz_min * 1.5f;
         hiz = Ana.speedrun;
 
-        d = Ana.levs[lev_no].avlar[av_no].rot_p;
-        gercek_p = f * d;
+        deger = Ana.levs[lev_no].avlar[av_no].rot_p;
+        gercek_p = carpan * deger;
         if (gercek_p > 1f)
         {
             gercek_p = 1f;
@@ -822,8 +822,8 @@ public class pigeon_sc : MonoBehaviour
         rot_max_t = rot_min_t * 3f;
         rot_t = 1f;
 
-        d = Ana.levs[lev_no].avlar[av_no].rot_t;
-        gercek_p = f * d;
+        deger = Ana.levs[lev_no].avlar[av_no].rot_t;
+        gercek_p = carpan * deger;
         if (gercek_p > 1f)
         {
             gercek_p = 1f;
@@ -832,8 +832,8 @@ public class pigeon_sc : MonoBehaviour
         roty_sertlik = 0.1f + (1.9f * (1f - gercek_p));
         roty_sertlik *= 0.1f;
 
-        d = Ana.levs[lev_no].avlar[av_no].rot_y;
-        gercek_p = f * d;
+        deger = Ana.levs[lev_no].avlar[av_no].rot_y;
+        gercek_p = carpan * deger;
         if (gercek_p > 1f)
         {
             gercek_p = 1f;
@@ -842,11 +842,11 @@ public class pigeon_sc : MonoBehaviour
         roty_genis_min = 5f + (17f * gercek_p);
         roty_genis_max = roty_genis_min * 4f;
 
-        d = Ana.levs[lev_no].avlar[av_no].rot_o;
-        rot_denge_o = 0.1f + (0.8f * (1f - d));
+        deger = Ana.levs[lev_no].avlar[av_no].rot_o;
+        rot_denge_o = 0.1f + (0.8f * (1f - deger));
 
-        d = Ana.levs[lev_no].avlar[av_no].ekA;
-        gercek_p = f * d;
+        deger = Ana.levs[lev_no].avlar[av_no].ekA;
+        gercek_p = carpan * deger;
         if (gercek_p > 1f)
         {
             gercek_p = 1f;
@@ -855,8 +855,8 @@ public class pigeon_sc : MonoBehaviour
         rot_genis_min = 1f + (7f * gercek_p);
         rot_genis_max = rot_genis_min * 4f;
 
-        d = Ana.levs[lev_no].avlar[av_no].ekB;
-        gercek_p = f * d;
+        deger = Ana.levs[lev_no].avlar[av_no].ekB;
+        gercek_p = carpan * deger;
         if (gercek_p > 1f)
         {
             gercek_p = 1f;

@@ -160,9 +160,9 @@ public class baykus_sc : MonoBehaviour
 		alev_ps = ps[0];
 		patla_ps = ps[1];
 
-		AudioSource[] asol = gameObject.GetComponents<AudioSource>();
-		as_1 = asol[0];
-		as_2 = asol[1];
+		AudioSource[] ass = gameObject.GetComponents<AudioSource>();
+		as_1 = ass[0];
+		as_2 = ass[1];
 
 	}
 
@@ -199,12 +199,12 @@ public class baykus_sc : MonoBehaviour
 			{
 			}else //Diriyse
 			{
-			float c = 0;
-			if(mode_yilana == 0 || mode_yilana == 3){c = 0f;}
-			else if(mode_yilana == 1){c = 5;}else{c = Ana.donma2_t;}
+			float donma_t = 0;
+			if(mode_yilana == 0 || mode_yilana == 3){donma_t = 0f;}
+			else if(mode_yilana == 1){donma_t = 5;}else{donma_t = Ana.donma2_t;}
 
 			c_don += Time.deltaTime;
-			if(c_don > c)
+			if(c_don > donma_t)
 				{
 				c_don = 0;
 				Don();
@@ -328,14 +328,14 @@ public class baykus_sc : MonoBehaviour
 	private void Yilana()
 	{
 	//yakınlık ve uzaklık hesaplanıyor
-	float c = Vector3.Distance(pos, Ana.aaaaBas.transform.position);
-	if(c < Ana.yakin_mesa)
+	float mesa = Vector3.Distance(pos, Ana.aaaaBas.transform.position);
+	if(mesa < Ana.yakin_mesa)
 		{
 		mode_yilana = 1; //1 yakında
-		}else if(c < Ana.kova_mesa)
+		}else if(mesa < Ana.kova_mesa)
 		{
 		mode_yilana = 2; //2 orta
-		}else if(c > Ana.uzak_mesa)
+		}else if(mesa > Ana.uzak_mesa)
 		{
 		mode_yilana = 3; //uzak
 		}else
@@ -551,25 +551,25 @@ public class baykus_sc : MonoBehaviour
 	rot_dx = Time.deltaTime * rot_nihai_x / rot_hedef_t;
 	rot_dy = Time.deltaTime * rot_nihai_y / rot_hedef_t;
 
-	float y = Mathf.Abs(rot_nihai_x) - Mathf.Abs(rot_top_x);
-	if(y < Mathf.Abs(rot_dx))
+	float kalan = Mathf.Abs(rot_nihai_x) - Mathf.Abs(rot_top_x);
+	if(kalan < Mathf.Abs(rot_dx))
 		{
-		rot_dx = Mathf.Sign(rot_dx) * y;
+		rot_dx = Mathf.Sign(rot_dx) * kalan;
 		rot_sureci_b = false;
 		}
 
-	y = Mathf.Abs(rot_nihai_y) - Mathf.Abs(rot_top_y);
-	if(y < Mathf.Abs(rot_dy))
+	kalan = Mathf.Abs(rot_nihai_y) - Mathf.Abs(rot_top_y);
+	if(kalan < Mathf.Abs(rot_dy))
 		{
-		rot_dy = Mathf.Sign(rot_dy) * y;
+		rot_dy = Mathf.Sign(rot_dy) * kalan;
 		rot_sureci_b = false;
 		}
 
 	
-	float cp = transform.rotation.eulerAngles.x;
-	float cc = transform.rotation.eulerAngles.y;
+	float aci_x = transform.rotation.eulerAngles.x;
+	float aci_y = transform.rotation.eulerAngles.y;
 
-	transform.rotation = Quaternion.Euler(cp + rot_dx, cc + rot_dy, transform.rotation.eulerAngles.z);
+	transform.rotation = Quaternion.Euler(aci_x + rot_dx, aci_y + rot_dy, transform.rotation.eulerAngles.z);
 
 	rot_top_x += rot_dx;
 	rot_top_y += rot_dy;
@@ -607,20 +607,20 @@ public class baykus_sc : MonoBehaviour
 	switch(mov_mode)
 	{
 	case 0:
-	Vector3 v;
+	Vector3 yeni_pos;
 
-	float uctuVeriHiz = (hiz) * 1f;
+	float nihai_hiz = (hiz) * 1f;
 	if(mode_yilana == 1 || mode_yilana == 2 || Ana.ates_kacismasi_b == true)
 		{
-		uctuVeriHiz = Ana.speedrun * 2.5f;
+		nihai_hiz = Ana.speedrun * 2.5f;
 		}
-	v = transform.position + transform.TransformDirection(Vector3.forward * uctuVeriHiz * Time.deltaTime); 
-	transform.position = v;
+	yeni_pos = transform.position + transform.TransformDirection(Vector3.forward * nihai_hiz * Time.deltaTime); 
+	transform.position = yeni_pos;
 	break;
 	case 1:
-	Vector3 v1;
-	v1 = transform.position + transform.TransformDirection(Vector3.forward * hiz_sinirli * Time.deltaTime); 
-	transform.position = v1;
+	Vector3 yavas_pos;
+	yavas_pos = transform.position + transform.TransformDirection(Vector3.forward * hiz_sinirli * Time.deltaTime); 
+	transform.position = yavas_pos;
 	break;
 	case 2: //geryidönüyor
 	break;
@@ -737,12 +737,12 @@ public class baykus_sc : MonoBehaviour
 	return; 
 	}
 
-	string s = co.collider.name + "12345";
-	char c = s[4];
-	s = s.Substring(0, 4);
-	if(s == "kaya")
+	string ad = co.collider.name + "12345";
+	char sayi = ad[4];
+	ad = ad.Substring(0, 4);
+	if(ad == "kaya")
 	{
-		if(c == '3' || c == '4' || c == '5')
+		if(sayi == '3' || sayi == '4' || sayi == '5')
 			{
 			carpma = true;
 			}else
@@ -750,10 +750,10 @@ public class baykus_sc : MonoBehaviour
 			carpzip = true;
 			yavaslatma_b = true;
 			}
-	}else if(s == "agac")
+	}else if(ad == "agac")
 	{
 	carpma = true;
-	}else if(s == "odun" || s == "muce" || s == "mant")
+	}else if(ad == "odun" || ad == "muce" || ad == "mant")
 	{
 		if(Ana.Sans(0.6f) == true)
 		{
@@ -773,9 +773,9 @@ public class baykus_sc : MonoBehaviour
 
 	void OnTriggerEnter(Collider co) 
 	{
-	string s = co + "12345";
-	s = s.Substring(0, 5);
-	if(s == "czehi" && mode != 0)
+	string ad = co + "12345";
+	ad = ad.Substring(0, 5);
+	if(ad == "czehi" && mode != 0)
 	{
 	mode = 0;
 	Ana.PuanAddZehir(100);
@@ -831,52 +831,52 @@ public class baykus_sc : MonoBehaviour
 	idle_min_t = 0.5f;
 	idle_max_t = 1f;
 
-	float v;
-	float aaa;
-	float manz = Ana.man_zorluk + 0.5f;
+	float deger;
+	float gercek_p;
+	float carpan = Ana.man_zorluk + 0.5f;
 	
-	v = Ana.levs[lev_no].avlar[av_no].hiz_p;
-	aaa = manz * v; if(aaa > 1){aaa = 1;}
-	hiz_min_t = 0.5f + 2.0f * (1f - aaa);
+	deger = Ana.levs[lev_no].avlar[av_no].hiz_p;
+	gercek_p = carpan * deger; if(gercek_p > 1){gercek_p = 1;}
+	hiz_min_t = 0.5f + 2.0f * (1f - gercek_p);
 	hiz_max_t = hiz_min_t * 4;
 	hiz_t = 1;
 
-	v = Ana.levs[lev_no].avlar[av_no].hiz_v;
-	aaa = manz * v; if(aaa > 1){aaa = 1;}
-	hiz_min = (0.6f + 0.7f * aaa) * Ana.speedrun;
+	deger = Ana.levs[lev_no].avlar[av_no].hiz_v;
+	gercek_p = carpan * deger; if(gercek_p > 1){gercek_p = 1;}
+	hiz_min = (0.6f + 0.7f * gercek_p) * Ana.speedrun;
 	hiz_max = hiz_min * 1.5f;
 	hiz = Ana.speedrun;
 
 
-	v = Ana.levs[lev_no].avlar[av_no].rot_p;
-	aaa = manz * v; if(aaa > 1){aaa = 1;}
-	rot_min_t = 0.1f + 0.5f * (1f - aaa);
+	deger = Ana.levs[lev_no].avlar[av_no].rot_p;
+	gercek_p = carpan * deger; if(gercek_p > 1){gercek_p = 1;}
+	rot_min_t = 0.1f + 0.5f * (1f - gercek_p);
 	rot_max_t = rot_min_t * 3;
 	rot_t = 1;	
 
-	v = Ana.levs[lev_no].avlar[av_no].rot_t;
-	aaa = manz * v; if(aaa > 1){aaa = 1;}
-	roty_sertlik = 0.1f + 1.9f * (1f - aaa);
+	deger = Ana.levs[lev_no].avlar[av_no].rot_t;
+	gercek_p = carpan * deger; if(gercek_p > 1){gercek_p = 1;}
+	roty_sertlik = 0.1f + 1.9f * (1f - gercek_p);
 	roty_sertlik *= 0.1f;
 
 
-	v = Ana.levs[lev_no].avlar[av_no].rot_y;
-	aaa = manz * v; if(aaa > 1){aaa = 1;}
-	roty_genis_min = 5f + 17 * aaa;
+	deger = Ana.levs[lev_no].avlar[av_no].rot_y;
+	gercek_p = carpan * deger; if(gercek_p > 1){gercek_p = 1;}
+	roty_genis_min = 5f + 17 * gercek_p;
 	roty_genis_max = roty_genis_min * 4;	
 
-	v = Ana.levs[lev_no].avlar[av_no].rot_o;
-	rot_denge_o = 0.1f + 0.8f * (1f - v);
+	deger = Ana.levs[lev_no].avlar[av_no].rot_o;
+	rot_denge_o = 0.1f + 0.8f * (1f - deger);
 
-	v = Ana.levs[lev_no].avlar[av_no].ekA;
-	aaa = manz * v; if(aaa > 1){aaa = 1;}
-	rot_genis_min = 1f + 7 * aaa;
+	deger = Ana.levs[lev_no].avlar[av_no].ekA;
+	gercek_p = carpan * deger; if(gercek_p > 1){gercek_p = 1;}
+	rot_genis_min = 1f + 7 * gercek_p;
 	rot_genis_max = rot_genis_min * 4;	
 
 	
-	v = Ana.levs[lev_no].avlar[av_no].ekB;
-	aaa = manz * v; if(aaa > 1){aaa = 1;}
-	zor_x = aaa;
+	deger = Ana.levs[lev_no].avlar[av_no].ekB;
+	gercek_p = carpan * deger; if(gercek_p > 1){gercek_p = 1;}
+	zor_x = gercek_p;
 
 	if(alev_ps.isPlaying == true){alev_ps.Stop();}
 	if(patla_ps.isPlaying == true){patla_ps.Stop();}

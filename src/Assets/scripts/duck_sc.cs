@@ -134,21 +134,21 @@ public class duck_sc : MonoBehaviour {
 			DonCoz();
 		}else{
 			if(mode!=0 && rende.isVisible==false){
-				float donma2_t = Ana.donma2_t;
+				float donma_t = Ana.donma2_t;
 				switch(mode_yilana){
 				case 0:
-					donma2_t = 0;
+					donma_t = 0;
 					break;
 				case 3:
-					donma2_t = 0;
+					donma_t = 0;
 					break;
 				case 1:
-					donma2_t = 5;
+					donma_t = 5;
 					break;
 				}
 				                   
 				c_don += Time.deltaTime;
-				if(c_don>donma2_t){
+				if(c_don>donma_t){
 					c_don=0;
 					Don();
 					return;
@@ -424,9 +424,9 @@ public class duck_sc : MonoBehaviour {
 				rot_sureci_b = false;
 			}
 			
-			float x_aci = transform.rotation.eulerAngles.x;
-			float y_aci = transform.rotation.eulerAngles.y;
-			transform.rotation = Quaternion.Euler(x_aci+rot_dx,y_aci+rot_dy,transform.rotation.eulerAngles.z);
+			float aci_x = transform.rotation.eulerAngles.x;
+			float aci_y = transform.rotation.eulerAngles.y;
+			transform.rotation = Quaternion.Euler(aci_x+rot_dx,aci_y+rot_dy,transform.rotation.eulerAngles.z);
 			rot_top_x += rot_dx;
 			rot_top_y += rot_dy;
 		}
@@ -459,13 +459,13 @@ public class duck_sc : MonoBehaviour {
 			{
 				nihai_hiz = Ana.speedrun*2.5f;
 			}
-			Vector3 pos = transform.position + transform.TransformDirection(Vector3.forward*nihai_hiz*Time.deltaTime);
-			transform.position = pos;
+			Vector3 yeni_pos = transform.position + transform.TransformDirection(Vector3.forward*nihai_hiz*Time.deltaTime);
+			transform.position = yeni_pos;
 			break;
 		case 1:
 				
-			Vector3 pos1 = transform.position + transform.TransformDirection(Vector3.forward*hiz_sinirli*Time.deltaTime);
-			transform.position = pos1;
+			Vector3 yavas_pos = transform.position + transform.TransformDirection(Vector3.forward*hiz_sinirli*Time.deltaTime);
+			transform.position = yavas_pos;
 			
 				break;
 		case 2:
@@ -577,19 +577,19 @@ public class duck_sc : MonoBehaviour {
 	
     void OnCollisionEnter(Collision co) { 
 		if(co.collider.name[0]=='T') return;
-			string s = co.collider.name+"12345";
-			char c = s[4];
-			s = s.Substring(0,4);
-			if(s=="kaya"){
-				if(c=='3' || c=='4' || c=='5'){
+			string ad = co.collider.name+"12345";
+			char sayi = ad[4];
+			ad = ad.Substring(0,4);
+			if(ad=="kaya"){
+				if(sayi=='3' || sayi=='4' || sayi=='5'){
 					carpma=true;
 				}else{
 					carpzip=true;
 					yavaslatma_b=true;
 				}
-			}else if(s=="agac"){
+			}else if(ad=="agac"){
 				carpma=true;
-			}else if(s=="odun" || s=="muce" || s=="mant"){
+			}else if(ad=="odun" || ad=="muce" || ad=="mant"){
 					if(Ana.Sans(0.6f)){
 						carpzip=true;
 						yavaslatma_b=true;
@@ -603,9 +603,9 @@ public class duck_sc : MonoBehaviour {
     }
 	
 	void OnTriggerEnter(Collider co) {
-		string s = co+"12345";
-		s = s.Substring(0,5);
-		if(s=="czehi" && mode!=0){
+		string ad = co+"12345";
+		ad = ad.Substring(0,5);
+		if(ad=="czehi" && mode!=0){
 			mode = 0;
 			Ana.PuanAddZehir(100);
 			if(Ana.gorev_m==4 || Ana.gorev_m==0){
@@ -679,70 +679,70 @@ public class duck_sc : MonoBehaviour {
 		idle_max_t=1;
 		
 
-		float kiyas = Ana.man_zorluk+0.5f;
-		float zor = 0.5f;
-		float zor1 = 0.5f;
+		float carpan = Ana.man_zorluk+0.5f;
+		float deger = 0.5f;
+		float gercek_p = 0.5f;
 		
-		zor =Ana.levs[lev_no].avlar[av_no].hiz_p;
-		zor1 = kiyas*zor;
-		if(zor1>1){
-			zor1=1;
+		deger =Ana.levs[lev_no].avlar[av_no].hiz_p;
+		gercek_p = carpan*deger;
+		if(gercek_p>1){
+			gercek_p=1;
 		}
-		hiz_min_t = 0.5f+2f*(1-zor1);
+		hiz_min_t = 0.5f+2f*(1-gercek_p);
 		hiz_max_t = hiz_min_t*4;
 		hiz_t=1;
 		
-		zor =Ana.levs[lev_no].avlar[av_no].hiz_v;
-		zor1 = kiyas*zor;
-		if(zor1>1){
-			zor1=1;
+		deger =Ana.levs[lev_no].avlar[av_no].hiz_v;
+		gercek_p = carpan*deger;
+		if(gercek_p>1){
+			gercek_p=1;
 		}
-		hiz_min = (0.6f+0.7f*zor1)*Ana.speedrun;
+		hiz_min = (0.6f+0.7f*gercek_p)*Ana.speedrun;
 		hiz_max = hiz_min*1.5f;
 		hiz = Ana.speedrun;
 
-		zor =Ana.levs[lev_no].avlar[av_no].rot_p;
-		zor1 = kiyas*zor;
-		if(zor1>1){
-			zor1=1;
+		deger =Ana.levs[lev_no].avlar[av_no].rot_p;
+		gercek_p = carpan*deger;
+		if(gercek_p>1){
+			gercek_p=1;
 		}
-		rot_min_t = 0.1f+0.5f*(1-zor1);
+		rot_min_t = 0.1f+0.5f*(1-gercek_p);
 		rot_max_t = rot_min_t*3;
 		rot_t=1;
 		
-		zor =Ana.levs[lev_no].avlar[av_no].rot_t;
-		zor1 = kiyas*zor;
-		if(zor1>1){
-			zor1=1;
+		deger =Ana.levs[lev_no].avlar[av_no].rot_t;
+		gercek_p = carpan*deger;
+		if(gercek_p>1){
+			gercek_p=1;
 		}
-		roty_sertlik = 0.1f+(1.9f)*(1-zor1);
+		roty_sertlik = 0.1f+(1.9f)*(1-gercek_p);
 		roty_sertlik*=0.1f;
 		
-		zor =Ana.levs[lev_no].avlar[av_no].rot_y;
-		zor1 = kiyas*zor;
-		if(zor1>1){
-			zor1=1;
+		deger =Ana.levs[lev_no].avlar[av_no].rot_y;
+		gercek_p = carpan*deger;
+		if(gercek_p>1){
+			gercek_p=1;
 		}
-		roty_genis_min = 5+17f*zor1;
+		roty_genis_min = 5+17f*gercek_p;
 		roty_genis_max = roty_genis_min*4;
 		
-		zor =Ana.levs[lev_no].avlar[av_no].rot_o;
-		rot_denge_o = 0.1f+(0.8f)*(1-zor);
+		deger =Ana.levs[lev_no].avlar[av_no].rot_o;
+		rot_denge_o = 0.1f+(0.8f)*(1-deger);
 
-		zor =Ana.levs[lev_no].avlar[av_no].ekA;
-		zor1 = kiyas*zor;
-		if(zor1>1){
-			zor1=1;
+		deger =Ana.levs[lev_no].avlar[av_no].ekA;
+		gercek_p = carpan*deger;
+		if(gercek_p>1){
+			gercek_p=1;
 		}
-		rot_genis_min = 1+7f*zor1;
+		rot_genis_min = 1+7f*gercek_p;
 		rot_genis_max = rot_genis_min*4;
 		
-		zor =Ana.levs[lev_no].avlar[av_no].ekB;
-		zor1 = kiyas*zor;
-		if(zor1>1){
-			zor1=1;
+		deger =Ana.levs[lev_no].avlar[av_no].ekB;
+		gercek_p = carpan*deger;
+		if(gercek_p>1){
+			gercek_p=1;
 		}
-		zor_x = zor1;
+		zor_x = gercek_p;
 		
 		
 		if(alev_ps.isPlaying){

@@ -172,14 +172,14 @@ public class seagull_sc : MonoBehaviour {
 		an4 = "swim";
 
 		// efekt
-		ParticleSystem[] ps_temp = this.gameObject.GetComponentsInChildren<ParticleSystem>();
-		alev_ps = ps_temp[0];
-		patla_ps = ps_temp[1];
+		ParticleSystem[] ps = this.gameObject.GetComponentsInChildren<ParticleSystem>();
+		alev_ps = ps[0];
+		patla_ps = ps[1];
 
 		// aởlama sesleri
-		AudioSource[] as_temp = this.gameObject.GetComponents<AudioSource>();
-		as_1 = as_temp[0];
-		as_2 = as_temp[1];
+		AudioSource[] ass = this.gameObject.GetComponents<AudioSource>();
+		as_1 = ass[0];
+		as_2 = ass[1];
 	}
 
 	
@@ -202,16 +202,16 @@ public class seagull_sc : MonoBehaviour {
 				DonCoz ();
 		} else {
 				if (mode != 0 && !rende.isVisible) {
-					float DONMA_T;
+					float donma_t;
 					if (mode_yilana == 0 || mode_yilana == 3) {
-						DONMA_T = 0;
+						donma_t = 0;
 					} else if (mode_yilana == 1) {
-						DONMA_T = 5;
+						donma_t = 5;
 					} else {
-						DONMA_T = Ana.donma2_t;
+						donma_t = Ana.donma2_t;
 					}
 					c_don += Time.deltaTime;
-					if (c_don > DONMA_T) {
+					if (c_don > donma_t) {
 						c_don = 0;
 						Don ();
 						return;
@@ -317,19 +317,19 @@ public class seagull_sc : MonoBehaviour {
 
 	private void Yilana() {
 
-		float distance = Vector3.Distance (pos,Ana.aaaaBas.transform.position);
+		float mesa = Vector3.Distance (pos,Ana.aaaaBas.transform.position);
 		
-		if (distance < Ana.yakin_mesa) {
+		if (mesa < Ana.yakin_mesa) {
 			mode_yilana = 1;
 			return;
 		}
 
-		if (distance < Ana.kova_mesa) {
+		if (mesa < Ana.kova_mesa) {
 			mode_yilana = 2;
 			return;
 		}
 		
-		if (distance > Ana.uzak_mesa) {
+		if (mesa > Ana.uzak_mesa) {
 			mode_yilana = 3;
 			return;
 		}
@@ -547,16 +547,16 @@ public class seagull_sc : MonoBehaviour {
 			rot_dx = Time.deltaTime*rot_nihai_x/rot_hedef_t;
 			rot_dy = Time.deltaTime*rot_nihai_y/rot_hedef_t;
 			
-			float kalan1;
+			float kalan;
 			
-			kalan1 = Mathf.Abs(rot_nihai_x) - Mathf.Abs(rot_top_x);
-			if (kalan1 < Mathf.Abs (rot_dx)) {
-				rot_dx = Mathf.Sign (rot_dx)*kalan1;
+			kalan = Mathf.Abs(rot_nihai_x) - Mathf.Abs(rot_top_x);
+			if (kalan < Mathf.Abs (rot_dx)) {
+				rot_dx = Mathf.Sign (rot_dx)*kalan;
 				rot_sureci_b = false;
 			}
-			kalan1 = Mathf.Abs(rot_nihai_y) - Mathf.Abs(rot_top_y);
-			if (kalan1 < Mathf.Abs (rot_dy)) {
-				rot_dy = Mathf.Sign (rot_dy)*kalan1;
+			kalan = Mathf.Abs(rot_nihai_y) - Mathf.Abs(rot_top_y);
+			if (kalan < Mathf.Abs (rot_dy)) {
+				rot_dy = Mathf.Sign (rot_dy)*kalan;
 				rot_sureci_b = false;
 			}
 			
@@ -598,16 +598,16 @@ public class seagull_sc : MonoBehaviour {
 		switch (mov_mode) {
 		case 0:
 
-			float temp_hiz = hiz*1.0f;
+			float nihai_hiz = hiz*1.0f;
 			if (mode_yilana == 1 || mode_yilana == 2 || Ana.ates_kacismasi_b) {
-				temp_hiz = Ana.speedrun*2.5f;
+				nihai_hiz = Ana.speedrun*2.5f;
 			}
-			Vector3 temp = transform.position + transform.TransformDirection(Vector3.forward*temp_hiz*Time.deltaTime);
-			transform.position = temp;
+			Vector3 yeni_pos = transform.position + transform.TransformDirection(Vector3.forward*nihai_hiz*Time.deltaTime);
+			transform.position = yeni_pos;
 			break;
 		case 1:
-			Vector3 temp2 = transform.position + transform.TransformDirection(Vector3.forward*hiz_sinirli*Time.deltaTime);
-			transform.position = temp2;
+			Vector3 yavas_pos = transform.position + transform.TransformDirection(Vector3.forward*hiz_sinirli*Time.deltaTime);
+			transform.position = yavas_pos;
 			break;
 		case 2:
 			break;
@@ -700,21 +700,21 @@ public class seagull_sc : MonoBehaviour {
 
 	void OnCollisionEnter(Collision co) {
 		if (co.collider.name[0]=='T') return;
-		string temp = co.collider.name+"12345";
-		char temmp = temp[4];
-		temp = temp.Substring(0,4);
-		if (temp=="kaya") {
-			if ((temmp=='3')||(temmp=='4')||(temmp=='5')) {
+		string ad = co.collider.name+"12345";
+		char sayi = ad[4];
+		ad = ad.Substring(0,4);
+		if (ad=="kaya") {
+			if ((sayi=='3')||(sayi=='4')||(sayi=='5')) {
 				carpma = true;	
 			} else {
 				carpzip = true;
 				yavaslatma_b = true;
 			}
 		}
-		if (temp=="agac") {
+		if (ad=="agac") {
 			carpma = true;
 		}
-		if (temp=="odun") {
+		if (ad=="odun") {
 			if (Ana.Sans (0.6f)) {
 				carpzip = true;
 				yavaslatma_b = true;
@@ -722,7 +722,7 @@ public class seagull_sc : MonoBehaviour {
 				carpma = true;
 			}
 		}
-		if (temp=="muce") {
+		if (ad=="muce") {
 			if (Ana.Sans (0.6f)) {
 				carpzip = true;
 				yavaslatma_b = true;
@@ -730,7 +730,7 @@ public class seagull_sc : MonoBehaviour {
 				carpma = true;
 			}
 		}
-		if (temp=="mant") {
+		if (ad=="mant") {
 			if (Ana.Sans (0.6f)) {
 				carpzip = true;
 				yavaslatma_b = true;
@@ -746,9 +746,9 @@ public class seagull_sc : MonoBehaviour {
 	
 	void OnTriggerEnter(Collider co) {
 
-		string temp = co + "12345";
-		temp = temp.Substring(0,5);
-		if (temp=="czehi" && mode!=0 ) {
+		string ad = co + "12345";
+		ad = ad.Substring(0,5);
+		if (ad=="czehi" && mode!=0 ) {
 			mode = 0;
 			Ana.PuanAddZehir(100);
 			
@@ -815,24 +815,24 @@ public class seagull_sc : MonoBehaviour {
 		idle_min_t = 0.5f;
 		idle_max_t = 1f;
 
-		float temp;
-		float hedef;
-		float zor = Ana.man_zorluk + 0.5f;
+		float deger;
+		float gercek_p;
+		float carpan = Ana.man_zorluk + 0.5f;
 		
-		temp = Ana.levs[lev_no].avlar[av_no].hiz_p;
-		hedef = zor*temp;
-		if (hedef > 1) hedef = 1;
+		deger = Ana.levs[lev_no].avlar[av_no].hiz_p;
+		gercek_p = carpan*deger;
+		if (gercek_p > 1) gercek_p = 1;
 		
-		hiz_min_t = 0.5f + 2f*(1-hedef);
+		hiz_min_t = 0.5f + 2f*(1-gercek_p);
 		hiz_max_t = hiz_min_t*4;
 		hiz_t = 1f;
 
 		
-		temp =Ana.levs[lev_no].avlar[av_no].hiz_v;
-		hedef = zor*temp;		
-		if (hedef > 1) hedef = 1;
+		deger =Ana.levs[lev_no].avlar[av_no].hiz_v;
+		gercek_p = carpan*deger;		
+		if (gercek_p > 1) gercek_p = 1;
 	
-		hiz_min = (0.6f + 0.7f*hedef)*Ana.speedrun;
+		hiz_min = (0.6f + 0.7f*gercek_p)*Ana.speedrun;
 		hiz_max = hiz_min*1.5f;
 		hiz = Ana.speedrun;
 
@@ -840,44 +840,44 @@ public class seagull_sc : MonoBehaviour {
 
 
 
-		temp = Ana.levs[lev_no].avlar[av_no].rot_p;
-		hedef = zor*temp;
-		if (hedef > 1) hedef = 1;
+		deger = Ana.levs[lev_no].avlar[av_no].rot_p;
+		gercek_p = carpan*deger;
+		if (gercek_p > 1) gercek_p = 1;
 
-		rot_min_t = 0.1f + 0.5f*(1-hedef);
+		rot_min_t = 0.1f + 0.5f*(1-gercek_p);
 		rot_max_t = rot_min_t*3;
 		rot_t = 1f;
 		
 
-		temp = Ana.levs[lev_no].avlar[av_no].rot_t;
-		hedef = zor*temp;
-		if (hedef > 1) hedef = 1;
+		deger = Ana.levs[lev_no].avlar[av_no].rot_t;
+		gercek_p = carpan*deger;
+		if (gercek_p > 1) gercek_p = 1;
 
-		roty_sertlik = 0.1f + 1.9f*(1-hedef);
+		roty_sertlik = 0.1f + 1.9f*(1-gercek_p);
 		roty_sertlik *= 0.1f;
 		
-		temp = Ana.levs[lev_no].avlar[av_no].rot_y;
-		hedef = zor*temp;
-		if (hedef > 1) hedef = 1;
+		deger = Ana.levs[lev_no].avlar[av_no].rot_y;
+		gercek_p = carpan*deger;
+		if (gercek_p > 1) gercek_p = 1;
 
-		roty_genis_min = 5 + 17*hedef;
+		roty_genis_min = 5 + 17*gercek_p;
 		roty_genis_max = roty_genis_min*4;
 
-		temp = Ana.levs[lev_no].avlar[av_no].rot_o;
-		rot_denge_o = 0.1f + 0.8f*(1-temp);
+		deger = Ana.levs[lev_no].avlar[av_no].rot_o;
+		rot_denge_o = 0.1f + 0.8f*(1-deger);
 		
-		temp = Ana.levs[lev_no].avlar[av_no].ekA;
-		hedef = zor*temp;
-		if (hedef > 1) hedef = 1;
+		deger = Ana.levs[lev_no].avlar[av_no].ekA;
+		gercek_p = carpan*deger;
+		if (gercek_p > 1) gercek_p = 1;
 
-		rot_genis_min = 1 + 7*hedef;
+		rot_genis_min = 1 + 7*gercek_p;
 		rot_genis_max = rot_genis_min*4;
 
-		temp = Ana.levs[lev_no].avlar[av_no].ekB;
-		hedef = zor*temp;
-		if (hedef > 1) hedef = 1;
+		deger = Ana.levs[lev_no].avlar[av_no].ekB;
+		gercek_p = carpan*deger;
+		if (gercek_p > 1) gercek_p = 1;
 
-		zor_x = hedef;
+		zor_x = gercek_p;
 		
 		
 		if (alev_ps.isPlaying)

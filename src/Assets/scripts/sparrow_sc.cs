@@ -183,9 +183,9 @@ public class sparrow_sc : MonoBehaviour {
 		
 		an4 = "swim";
 		
-		ParticleSystem[] pss = gameObject.GetComponentsInChildren<ParticleSystem>();
-		alev_ps = pss[0];
-		patla_ps = pss[1];
+		ParticleSystem[] ps = gameObject.GetComponentsInChildren<ParticleSystem>();
+		alev_ps = ps[0];
+		patla_ps = ps[1];
 		
 		AudioSource[] ass = gameObject.GetComponents<AudioSource>();
 		as_1 = ass[0];
@@ -209,20 +209,20 @@ public class sparrow_sc : MonoBehaviour {
 				if (!rende.isVisible) {
 					
 					
-					float don2_doldur;
+					float donma_t;
 
 					if (mode_yilana == 0 || mode_yilana == 3) {
-						don2_doldur = 0.0f;
+						donma_t = 0.0f;
 					} else if (mode_yilana == 1) {
-						don2_doldur = 5.0f;
+						donma_t = 5.0f;
 					} else {
-						don2_doldur = Ana.donma2_t;
+						donma_t = Ana.donma2_t;
 					}
 					
 					
 					
 					c_don += Time.deltaTime;
-					if (c_don>don2_doldur) {
+					if (c_don>donma_t) {
 						c_don = 0;
 						Don ();
 						return;
@@ -552,25 +552,25 @@ public class sparrow_sc : MonoBehaviour {
 			rot_dx = Time.deltaTime * rot_nihai_x/rot_hedef_t;
 			rot_dy = Time.deltaTime * rot_nihai_y/rot_hedef_t;
 			
-			float a;
-			a = Mathf.Abs(rot_nihai_x) - Mathf.Abs(rot_top_x);
-			if (a < Mathf.Abs(rot_dx)) {
-				rot_dx = Mathf.Sign(rot_dx) * a;
+			float kalan;
+			kalan = Mathf.Abs(rot_nihai_x) - Mathf.Abs(rot_top_x);
+			if (kalan < Mathf.Abs(rot_dx)) {
+				rot_dx = Mathf.Sign(rot_dx) * kalan;
 				rot_sureci_b = false;
 			}
 			
-			a = Mathf.Abs(rot_nihai_y) - Mathf.Abs(rot_top_y);
-			if (a < Mathf.Abs(rot_dy)) {
-				rot_dy = Mathf.Sign(rot_dy) * a;
+			kalan = Mathf.Abs(rot_nihai_y) - Mathf.Abs(rot_top_y);
+			if (kalan < Mathf.Abs(rot_dy)) {
+				rot_dy = Mathf.Sign(rot_dy) * kalan;
 				rot_sureci_b = false;
 			}
 			
-			float egim = transform.rotation.eulerAngles.x;
-			float dikey = transform.rotation.eulerAngles.y;
+			float aci_x = transform.rotation.eulerAngles.x;
+			float aci_y = transform.rotation.eulerAngles.y;
 			transform.rotation = Quaternion.Euler (
-				egim+
+				aci_x+
 				rot_dx,
-				dikey+
+				aci_y+
 				rot_dy,
 				transform.rotation.eulerAngles.z
 				
@@ -607,27 +607,27 @@ public class sparrow_sc : MonoBehaviour {
 	
 	private void Mov() {
 		
-		float orta;
-		Vector3 aaa_mod;
+		float nihai_hiz;
+		Vector3 yeni_pos;
 		
 		
 		
 		switch (mov_mode) {
 		case 0:
 			
-			orta = hiz * 1.0f;
+			nihai_hiz = hiz * 1.0f;
 			if (mode_yilana == 1 || mode_yilana == 2 || Ana.ates_kacismasi_b) {
-				orta = Ana.speedrun * 2.5f;
+				nihai_hiz = Ana.speedrun * 2.5f;
 			}
 			
 			
 			
-			aaa_mod = transform.position + transform.TransformDirection(Vector3.forward * orta * Time.deltaTime);
-			transform.position = aaa_mod;
+			yeni_pos = transform.position + transform.TransformDirection(Vector3.forward * nihai_hiz * Time.deltaTime);
+			transform.position = yeni_pos;
 			break;
 		case 1:
-			aaa_mod = transform.position + transform.TransformDirection(Vector3.forward * hiz_sinirli * Time.deltaTime);
-			transform.position = aaa_mod;
+			yeni_pos = transform.position + transform.TransformDirection(Vector3.forward * hiz_sinirli * Time.deltaTime);
+			transform.position = yeni_pos;
 			break;
 		case 2:
 			break;
@@ -733,23 +733,23 @@ public class sparrow_sc : MonoBehaviour {
 		if (co.collider.name[0] == 'T') 
 			return;
 		
-		string name;
+		string ad;
 		char sayi;
-		name = co.collider.name + "12345";
-		sayi = name[4];
-		name = name.Substring(0,4);
+		ad = co.collider.name + "12345";
+		sayi = ad[4];
+		ad = ad.Substring(0,4);
 		
 		
-		if (name == "kaya") {
+		if (ad == "kaya") {
 			if (sayi == '3' || sayi == '4' || sayi == '5') {
 				carpma = true;
 			} else {
 				carpzip = true;
 				yavaslatma_b = true;
 			}
-		} else if (name == "agac") {
+		} else if (ad == "agac") {
 			carpma = true;
-		} else if (name == "odun" || name == "muce" || name == "mant") {
+		} else if (ad == "odun" || ad == "muce" || ad == "mant") {
 			if (Ana.Sans(0.6f))
 			{
 				carpzip = true;
@@ -824,51 +824,51 @@ public class sparrow_sc : MonoBehaviour {
 		idle_min_t = 0.5f;
 		idle_max_t = 1.0f;
 		
-		float i, ix;
-		float bas = Ana.man_zorluk + 0.5f; 
-		i = Ana.levs[lev_no].avlar[av_no].hiz_p;
-		ix = bas * i;
-		if (ix > 1) ix = 1.0f;
-		hiz_min_t = 0.5f + 2f*(1f-ix);
+		float deger, gercek_p;
+		float carpan = Ana.man_zorluk + 0.5f; 
+		deger = Ana.levs[lev_no].avlar[av_no].hiz_p;
+		gercek_p = carpan * deger;
+		if (gercek_p > 1) gercek_p = 1.0f;
+		hiz_min_t = 0.5f + 2f*(1f-gercek_p);
 		hiz_max_t = hiz_min_t * 4;
 		hiz_t = 1.0f;
-		i = Ana.levs[lev_no].avlar[av_no].hiz_v;
-		ix = bas * i;
-		if (ix > 1) ix = 1.0f;
-		hiz_min = (0.6f + 0.7f*(ix)) * Ana.speedrun;
+		deger = Ana.levs[lev_no].avlar[av_no].hiz_v;
+		gercek_p = carpan * deger;
+		if (gercek_p > 1) gercek_p = 1.0f;
+		hiz_min = (0.6f + 0.7f*(gercek_p)) * Ana.speedrun;
 		hiz_max = hiz_min * 1.5f;
 		hiz = Ana.speedrun;
 		
-		i = Ana.levs[lev_no].avlar[av_no].rot_p;
-		ix = bas * i;
-		if (ix > 1) ix = 1.0f;
-		rot_min_t = 0.1f + 0.5f*(1f-ix);
+		deger = Ana.levs[lev_no].avlar[av_no].rot_p;
+		gercek_p = carpan * deger;
+		if (gercek_p > 1) gercek_p = 1.0f;
+		rot_min_t = 0.1f + 0.5f*(1f-gercek_p);
 		rot_max_t = rot_min_t * 3f;
 		rot_t = 1.0f;
-		i = Ana.levs[lev_no].avlar[av_no].rot_t;
-		ix = bas * i;
-		if (ix > 1) ix = 1.0f;
-		roty_sertlik = 0.1f + 1.9f * (1f-ix);
+		deger = Ana.levs[lev_no].avlar[av_no].rot_t;
+		gercek_p = carpan * deger;
+		if (gercek_p > 1) gercek_p = 1.0f;
+		roty_sertlik = 0.1f + 1.9f * (1f-gercek_p);
 		roty_sertlik *= 0.1f;
-		i = Ana.levs[lev_no].avlar[av_no].rot_y;
-		ix = bas * i;
-		if (ix > 1) ix = 1.0f;
-		roty_genis_min = 5f + 17f * (ix);
+		deger = Ana.levs[lev_no].avlar[av_no].rot_y;
+		gercek_p = carpan * deger;
+		if (gercek_p > 1) gercek_p = 1.0f;
+		roty_genis_min = 5f + 17f * (gercek_p);
 		roty_genis_max = roty_genis_min * 4f;
 		
-		i = Ana.levs[lev_no].avlar[av_no].rot_o;
-		rot_denge_o =  0.1f + 0.8f * (1f-i);
+		deger = Ana.levs[lev_no].avlar[av_no].rot_o;
+		rot_denge_o =  0.1f + 0.8f * (1f-deger);
 		
-		i = Ana.levs[lev_no].avlar[av_no].ekA;
-		ix = bas * i;
-		if (ix > 1) ix = 1.0f;
-		rot_genis_min = 1f + 7f * ix;
+		deger = Ana.levs[lev_no].avlar[av_no].ekA;
+		gercek_p = carpan * deger;
+		if (gercek_p > 1) gercek_p = 1.0f;
+		rot_genis_min = 1f + 7f * gercek_p;
 		rot_genis_max = rot_genis_min * 4f;
 		
-		i = Ana.levs[lev_no].avlar[av_no].ekB;
-		ix = bas * i;
-		if (ix > 1) ix = 1.0f;
-		zor_x = ix;
+		deger = Ana.levs[lev_no].avlar[av_no].ekB;
+		gercek_p = carpan * deger;
+		if (gercek_p > 1) gercek_p = 1.0f;
+		zor_x = gercek_p;
 		
 		if (alev_ps.isPlaying) {
 			alev_ps.Stop();
