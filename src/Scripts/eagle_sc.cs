@@ -215,7 +215,7 @@ public class eagle_sc : MonoBehaviour {
 			y_min = Ana.su_y + 1;
 		}
 
-		Vector3		q1;
+		Vector3		ileri_pos;
 		float		a1,			a2;
 		
 		if(transform.position.y < y_min){
@@ -261,13 +261,13 @@ public class eagle_sc : MonoBehaviour {
 			}
 			
 			if(mode_yilana == 1){
-				q1					=	pos + transform.TransformDirection(Vector3.forward * 0.1f);
+				ileri_pos					=	pos + transform.TransformDirection(Vector3.forward * 0.1f);
 				
-				if(Vector3.Distance(q1, Ana.aaaaBas.transform.position) < Vector3.Distance(pos, Ana.aaaaBas.transform.position)){
+				if(Vector3.Distance(ileri_pos, Ana.aaaaBas.transform.position) < Vector3.Distance(pos, Ana.aaaaBas.transform.position)){
 					a1				=	Ana.aaaaBas.transform.rotation.eulerAngles.y;
 					
-					float	b		=	Random.Range(-75, 75);
-					a1				+=	b;
+					float	sapma		=	Random.Range(-75, 75);
+					a1				+=	sapma;
 					
 					RotEmirVerEuler(0, a1, 0.1f);
 					
@@ -283,12 +283,12 @@ public class eagle_sc : MonoBehaviour {
 	}
 	
 	void RotSerbest(){
-		bool		bbb				=	false;
+		bool		carpma_tetikle				=	false;
 		
 		rot_c						+=	Time.deltaTime;
 		if(pos.x < XZ_MIN   ||   pos.z < XZ_MIN   ||   pos.x > XZ_MAX  ||  pos.z > XZ_MAX){
 			rot_t					=	0.5f;
-			bbb						=	true;
+			carpma_tetikle						=	true;
 		}
 		
 		if(rot_c > rot_t){
@@ -300,18 +300,18 @@ public class eagle_sc : MonoBehaviour {
 			if(denizde   &&  Ana.Sans(0.99f)){
 				x1					=	Vector3.Distance(pos, sonkara_pos);
 				if(x1 > 3){
-					Quaternion q1	=	Quaternion.LookRotation(sonkara_pos - pos);
+					Quaternion kara_rot	=	Quaternion.LookRotation(sonkara_pos - pos);
 		
-					x1 				= 	q1.eulerAngles.y + Random.Range(-60, 60);
+					x1 				= 	kara_rot.eulerAngles.y + Random.Range(-60, 60);
 		
-					q1				=	Quaternion.Euler(q1.eulerAngles.x, x1, q1.eulerAngles.z);
-					RotEmirVerQuad(q1, 0.2f);
+					kara_rot				=	Quaternion.Euler(kara_rot.eulerAngles.x, x1, kara_rot.eulerAngles.z);
+					RotEmirVerQuad(kara_rot, 0.2f);
 					return;
 				}
 			}
 			
-			float	y2,			y3;
-			y2						=	roty_sertlik * 10;
+			float	hedef_t,			y3;
+			hedef_t						=	roty_sertlik * 10;
 			y3						=	Random.Range(roty_genis_min, roty_genis_max);
 			if(Ana.Sans(rot_denge_o)){
 				y3					*=	-1;
@@ -324,7 +324,7 @@ public class eagle_sc : MonoBehaviour {
 				y3					*=	-1;
 			}
 			x1						=	y3;
-			RotEmirVerSagaSolaYukariAsagi(x1, y1, y2);
+			RotEmirVerSagaSolaYukariAsagi(x1, y1, hedef_t);
 			}
 	}
 	

@@ -301,12 +301,12 @@ public class pigeon_sc : MonoBehaviour
             if (mode_yilana == 1)
             {
                 //YAKIN MESADA
-                Vector3 oileri = pos + this.transform.TransformDirection(Vector3.forward * 0.1f);
-                if (Vector3.Distance(oileri, Ana.aaaaBas.transform.position) < Vector3.Distance(pos, Ana.aaaaBas.transform.position))
+                Vector3 ileri_pos = pos + this.transform.TransformDirection(Vector3.forward * 0.1f);
+                if (Vector3.Distance(ileri_pos, Ana.aaaaBas.transform.position) < Vector3.Distance(pos, Ana.aaaaBas.transform.position))
                 {
                     min_yukaribak_y = Ana.aaaaBas.transform.rotation.eulerAngles.y;
-                    float ekk = UnityEngine.Random.Range(-75, 75);
-                    min_yukaribak_y += ekk;
+                    float sapma = UnityEngine.Random.Range(-75, 75);
+                    min_yukaribak_y += sapma;
 
                     RotEmirVerEuler(0f, min_yukaribak_y, 0.1f);
 
@@ -348,33 +348,33 @@ public class pigeon_sc : MonoBehaviour
             rot_c = 0f;
             rot_t = UnityEngine.Random.Range(rot_min_t, rot_max_t);
 
-            float rot_x = 0f;
-            float rot_y = 0f;
+            float xaci = 0f;
+            float yaci = 0f;
             if (denizde && Ana.Sans(0.99f))
             {
-                float temasa = Vector3.Distance(pos, sonkara_pos);
-                if (temasa > 3f)
+                float kara_mesa = Vector3.Distance(pos, sonkara_pos);
+                if (kara_mesa > 3f)
                 {
-                    Quaternion ok = Quaternion.LookRotation(sonkara_pos - pos);
-                    ok = Quaternion.Euler(ok.eulerAngles.x, ok.eulerAngles.y + UnityEngine.Random.Range(-60,60), ok.eulerAngles.z);
-                    RotEmirVerQuad(ok, 0.2f);
+                    Quaternion kara_rot = Quaternion.LookRotation(sonkara_pos - pos);
+                    kara_rot = Quaternion.Euler(kara_rot.eulerAngles.x, kara_rot.eulerAngles.y + UnityEngine.Random.Range(-60,60), kara_rot.eulerAngles.z);
+                    RotEmirVerQuad(kara_rot, 0.2f);
                     return;
                 }
             }
             
-            float hedef_y = roty_sertlik * 10f;
-            rot_y = UnityEngine.Random.Range(roty_genis_min, roty_genis_max);
+            float hedef_t = roty_sertlik * 10f;
+            yaci = UnityEngine.Random.Range(roty_genis_min, roty_genis_max);
             if (Ana.Sans(rot_denge_o))
             {
-                rot_y *= -1f;
+                yaci *= -1f;
             }
-            rot_x = UnityEngine.Random.Range(rot_genis_min, rot_genis_max);
+            xaci = UnityEngine.Random.Range(rot_genis_min, rot_genis_max);
             if (Ana.Sans(0.5f))
             {
-                rot_x *= -1f;
+                xaci *= -1f;
             }
 
-            RotEmirVerSagaSolaYukariAsagi(rot_x, rot_y, hedef_y);
+            RotEmirVerSagaSolaYukariAsagi(xaci, yaci, hedef_t);
 
         }
     }

@@ -367,33 +367,33 @@ public class baykus_sc : MonoBehaviour
 
 		if(transform.position.y < y_min)
 			{
-			float c = Random.Range(-rot_genis_max, -rot_genis_min); 
-			RotEmirVerEuler(c, transform.rotation.eulerAngles.y, 0.4f);
+			float xaci = Random.Range(-rot_genis_max, -rot_genis_min); 
+			RotEmirVerEuler(xaci, transform.rotation.eulerAngles.y, 0.4f);
 			bk = true;
 			bk_c = 0;
 			bk_t = 0.5f;//Çok dönmesin, kırpınmasın
 			transform.position = new Vector3(transform.position.x, y_min, transform.position.z);
 			}else if(transform.position.y > y_max)
 			{
-			float c = Random.Range(rot_genis_min, rot_genis_max); 
-			RotEmirVerEuler(c, transform.rotation.eulerAngles.y, 0.4f);
+			float xaci = Random.Range(rot_genis_min, rot_genis_max); 
+			RotEmirVerEuler(xaci, transform.rotation.eulerAngles.y, 0.4f);
 			bk = true;
 			bk_c = 0;
 			bk_t = 0.5f;//Çok dönmesin, kırpınmasın
 			}else if(carpma == true)
 			{
 			carpma = false;
-			float ex = Random.Range(-30, 30);
-			float ey = Random.Range(120, 240); 
-			RotEmirVerSagaSolaYukariAsagi(ex, ey, 0.2f);
+			float xaci = Random.Range(-30, 30);
+			float yaci = Random.Range(120, 240); 
+			RotEmirVerSagaSolaYukariAsagi(xaci, yaci, 0.2f);
 			bk = true;
 			bk_c = 0;
 			bk_t = 0.3f;
 			}else if(pos.x < XZ_MIN2 || pos.z < XZ_MIN2 || pos.x > XZ_MAX2 || pos.z > XZ_MAX2)
 			{
-			float ex = Random.Range(-30, 30);
-			float ey = Random.Range(120, 240); 
-			RotEmirVerSagaSolaYukariAsagi(ex, ey, 0.2f);
+			float xaci = Random.Range(-30, 30);
+			float yaci = Random.Range(120, 240); 
+			RotEmirVerSagaSolaYukariAsagi(xaci, yaci, 0.2f);
 			bk = true;
 			bk_c = 0;
 			bk_t = 0.3f;
@@ -401,13 +401,13 @@ public class baykus_sc : MonoBehaviour
 			{
 				if(mode_yilana == 1)
 				{
-				Vector3 v = pos + transform.TransformDirection(Vector3.forward * 0.1f);
-				if(Vector3.Distance(v, Ana.aaaaBas.transform.position) < Vector3.Distance(pos, Ana.aaaaBas.transform.position))
+				Vector3 ileri_pos = pos + transform.TransformDirection(Vector3.forward * 0.1f);
+				if(Vector3.Distance(ileri_pos, Ana.aaaaBas.transform.position) < Vector3.Distance(pos, Ana.aaaaBas.transform.position))
 				{
-				float c = Ana.aaaaBas.transform.rotation.eulerAngles.y;
-				float c1 = Random.Range(-75, 75);
-				c += c1;
-				RotEmirVerEuler(0, c, 0.1f);
+				float yaci = Ana.aaaaBas.transform.rotation.eulerAngles.y;
+				float sapma = Random.Range(-75, 75);
+				yaci += sapma;
+				RotEmirVerEuler(0, yaci, 0.1f);
 				bk = true;
 				bk_c = 0;
 				bk_t = 0.2f;
@@ -425,12 +425,12 @@ public class baykus_sc : MonoBehaviour
 
 	private void RotSerbest()
 	{
- 	bool dol_b = false;
+ 	bool carpma_tetikle = false;
 	rot_c += Time.deltaTime;
 
 	if(pos.x < XZ_MIN || pos.z < XZ_MIN || pos.x > XZ_MAX || pos.z > XZ_MAX)
 		{
-		dol_b = true;
+		carpma_tetikle = true;
 		rot_t = 0.5f; //Daha dengeli dönmesi için sık aralıkla değiştiriyoruz.
 		}
 	
@@ -444,28 +444,28 @@ public class baykus_sc : MonoBehaviour
 		float d = Vector3.Distance(pos, sonkara_pos);
 		if(d > 3f)
 			{
-			Quaternion rot = Quaternion.LookRotation(sonkara_pos - pos);
-	        d = rot.eulerAngles.y + Random.Range(-60, 60);
-			rot = Quaternion.Euler(rot.eulerAngles.x, d, rot.eulerAngles.z);
+			Quaternion kara_rot = Quaternion.LookRotation(sonkara_pos - pos);
+	        d = kara_rot.eulerAngles.y + Random.Range(-60, 60);
+			kara_rot = Quaternion.Euler(kara_rot.eulerAngles.x, d, kara_rot.eulerAngles.z);
 
-			RotEmirVerQuad(rot, 0.2f);
+			RotEmirVerQuad(kara_rot, 0.2f);
 			return; //Kodlama sırası önemli.
 			}
 		}
 
 
 
-		float f;		
-		float v = roty_sertlik * 10f;
+		float yaci;		
+		float hedef_t = roty_sertlik * 10f;
 		float rotYOran = Random.Range(roty_genis_min, roty_genis_max);
 		if(Ana.Sans(rot_denge_o) == true){rotYOran *= -1;}
 
-		f = rotYOran;
+		yaci = rotYOran;
 
 		rotYOran = Random.Range(rot_genis_min, rot_genis_max);
 		if(Ana.Sans(0.5f) == true){rotYOran *= -1;}
 		
-		RotEmirVerSagaSolaYukariAsagi(rotYOran, f, v);
+		RotEmirVerSagaSolaYukariAsagi(rotYOran, yaci, hedef_t);
 
 		}
 

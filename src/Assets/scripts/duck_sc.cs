@@ -268,15 +268,15 @@ public class duck_sc : MonoBehaviour {
 		y_min = Ana.TerH(transform.position.x,transform.position.z) + Ana.kus_min_y;
 		y_max = Ana.su_y + Ana.kus_max_y;
 		if (transform.position.y < y_min){
-			float uzaklik = Random.Range(-rot_genis_max,-rot_genis_min);
-			RotEmirVerEuler(uzaklik,transform.rotation.eulerAngles.y,0.4f);
+			float xaci = Random.Range(-rot_genis_max,-rot_genis_min);
+			RotEmirVerEuler(xaci,transform.rotation.eulerAngles.y,0.4f);
 			transform.position = new Vector3(transform.position.x,y_min,transform.position.z);
 			bk = true;
 			bk_c=0;
 			bk_t=0.5f;
 		}else if (transform.position.y > y_max){
-			float uzaklik = Random.Range(rot_genis_min,rot_genis_max);
-			RotEmirVerEuler(uzaklik,transform.rotation.eulerAngles.y,0.4f);
+			float xaci = Random.Range(rot_genis_min,rot_genis_max);
+			RotEmirVerEuler(xaci,transform.rotation.eulerAngles.y,0.4f);
 			bk = true;
 			bk_c=0;
 			bk_t=0.5f;
@@ -301,12 +301,12 @@ public class duck_sc : MonoBehaviour {
 			bk_t=0.3f;
 			}else
 			if(mode_yilana==1){
-				Vector3 futurepos = pos + transform.TransformDirection(Vector3.forward*0.1f);
-				if(Vector3.Distance(futurepos,Ana.aaaaBas.transform.position)<Vector3.Distance(pos,Ana.aaaaBas.transform.position)){
-					float gidecekaci = Ana.aaaaBas.transform.rotation.eulerAngles.y;
-					float rnd= Random.Range(-75,75);
-					gidecekaci+=rnd;
-					RotEmirVerEuler(0,gidecekaci,0.1f);
+				Vector3 ileri_pos = pos + transform.TransformDirection(Vector3.forward*0.1f);
+				if(Vector3.Distance(ileri_pos,Ana.aaaaBas.transform.position)<Vector3.Distance(pos,Ana.aaaaBas.transform.position)){
+					float yaci = Ana.aaaaBas.transform.rotation.eulerAngles.y;
+					float sapma= Random.Range(-75,75);
+					yaci+=sapma;
+					RotEmirVerEuler(0,yaci,0.1f);
 					bk = true;
 			bk_c=0;
 			bk_t=0.2f;
@@ -323,28 +323,28 @@ public class duck_sc : MonoBehaviour {
 	}
 	
 	void RotSerbest(){
-		bool rot_emir_var_b = false;
+		bool carpma_tetikle = false;
 		rot_c += Time.deltaTime;
-		if(pos.x<XZ_MIN || pos.z<XZ_MIN || pos.x>XZ_MAX || pos.z>XZ_MAX) {rot_t=0.5f; rot_emir_var_b=true;}
+		if(pos.x<XZ_MIN || pos.z<XZ_MIN || pos.x>XZ_MAX || pos.z>XZ_MAX) {rot_t=0.5f; carpma_tetikle=true;}
 		if(rot_c>rot_t){
 			rot_c=0;
 			rot_t = Random.Range(rot_min_t,rot_max_t);
 			if(denizde){
 				if(Ana.Sans(0.99f)){
-					float bumesa = Vector3.Distance(pos,sonkara_pos);
-					if(bumesa>3){
-						Quaternion bufrot = Quaternion.LookRotation(sonkara_pos-pos);
-						float bufroty = bufrot.eulerAngles.y;
-						bufroty += Random.Range(-60,60);
-						bufrot = Quaternion.Euler(bufrot.eulerAngles.x,bufroty,bufrot.eulerAngles.z);
-						RotEmirVerQuad(bufrot,0.2f);
+					float kara_mesa = Vector3.Distance(pos,sonkara_pos);
+					if(kara_mesa>3){
+						Quaternion kara_rot = Quaternion.LookRotation(sonkara_pos-pos);
+						float kara_yaci = kara_rot.eulerAngles.y;
+						kara_yaci += Random.Range(-60,60);
+						kara_rot = Quaternion.Euler(kara_rot.eulerAngles.x,kara_yaci,kara_rot.eulerAngles.z);
+						RotEmirVerQuad(kara_rot,0.2f);
 						return;
 					}
 				}
 			}
 			float xaci;
 			float yaci;
-			float t = roty_sertlik*10f;
+			float hedef_t = roty_sertlik*10f;
 			yaci = Random.Range(roty_genis_min,roty_genis_max);
 			if(Ana.Sans(rot_denge_o)){
 				yaci*=-1;
@@ -353,7 +353,7 @@ public class duck_sc : MonoBehaviour {
 			if(Ana.Sans(0.5f)){
 				xaci*=-1;
 			}
-			RotEmirVerSagaSolaYukariAsagi(xaci,yaci,t);
+			RotEmirVerSagaSolaYukariAsagi(xaci,yaci,hedef_t);
 		}
 	}
 	

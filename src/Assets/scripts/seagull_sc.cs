@@ -405,13 +405,13 @@ public class seagull_sc : MonoBehaviour {
 		//agldan tutma dozu zonasi
 		if (mode_yilana == 1) {
 
-			Vector3 current_pos = pos+transform.TransformDirection(Vector3.forward*0.1f);
+			Vector3 ileri_pos = pos+transform.TransformDirection(Vector3.forward*0.1f);
 
-			if (Vector3.Distance (current_pos, Ana.aaaaBas.transform.position) < Vector3.Distance (pos, Ana.aaaaBas.transform.position)){
+			if (Vector3.Distance (ileri_pos, Ana.aaaaBas.transform.position) < Vector3.Distance (pos, Ana.aaaaBas.transform.position)){
 					
 				aci = Ana.aaaaBas.transform.rotation.eulerAngles.y;
-				int itaci = Random.Range (-75,75);
-				aci += itaci;
+				int sapma = Random.Range (-75,75);
+				aci += sapma;
 			
 				RotEmirVerEuler(0,aci,0.1f);
 				
@@ -429,12 +429,12 @@ public class seagull_sc : MonoBehaviour {
 
 	private void RotSerbest() {
 
-		bool sinir_b = false;
+		bool carpma_tetikle = false;
 
 		rot_c += Time.deltaTime;
 		if (pos.x < XZ_MIN || pos.z < XZ_MIN || pos.x > XZ_MAX || pos.z > XZ_MAX) {
 			rot_t = 0.5f;
-			sinir_b = true;
+			carpma_tetikle = true;
 		}
 		
 		
@@ -447,21 +447,21 @@ public class seagull_sc : MonoBehaviour {
 
 			if (denizde && Ana.Sans(0.99f)) {
 
-				float uz = Vector3.Distance(pos,sonkara_pos);
+				float kara_mesa = Vector3.Distance(pos,sonkara_pos);
 
-				if (uz>3) {
+				if (kara_mesa>3) {
 
-					Quaternion q2 = Quaternion.LookRotation (sonkara_pos - pos);			
-					aci = q2.eulerAngles.y + Random.Range (-60,60);
-					q2 = Quaternion.Euler (q2.eulerAngles.x,aci,q2.eulerAngles.z);
+					Quaternion kara_rot = Quaternion.LookRotation (sonkara_pos - pos);			
+					aci = kara_rot.eulerAngles.y + Random.Range (-60,60);
+					kara_rot = Quaternion.Euler (kara_rot.eulerAngles.x,aci,kara_rot.eulerAngles.z);
 					
-					RotEmirVerQuad (q2,0.2f);
+					RotEmirVerQuad (kara_rot,0.2f);
 
 					return;
 				}
 			}
 
-			float hiz_aci = roty_sertlik*10;
+			float hedef_t = roty_sertlik*10;
 
 			float aci3 = Random.Range (roty_genis_min,roty_genis_max);
 			if (Ana.Sans (rot_denge_o)) {
@@ -475,7 +475,7 @@ public class seagull_sc : MonoBehaviour {
 			}
 			aci2 = aci3;
 
-			RotEmirVerSagaSolaYukariAsagi (aci2,aci,hiz_aci);
+			RotEmirVerSagaSolaYukariAsagi (aci2,aci,hedef_t);
 		}
 	}
 

@@ -367,11 +367,11 @@ public class sparrow_sc : MonoBehaviour {
 		}
 		
 		if (transform.position.y<y_min) {
-			float egim = Random.Range(
+			float xaci = Random.Range(
 				-rot_genis_max,
 				-rot_genis_min
 				);
-			RotEmirVerEuler (egim, transform.rotation.eulerAngles.y, 0.4f);
+			RotEmirVerEuler (xaci, transform.rotation.eulerAngles.y, 0.4f);
 			bk = true;
 			bk_c = 0.0f;
 			bk_t = 0.5f;
@@ -380,11 +380,11 @@ public class sparrow_sc : MonoBehaviour {
 			return;
 		}
 		if (transform.position.y > y_max) {
-			float egim = Random.Range(
+			float xaci = Random.Range(
 				rot_genis_min,
 				rot_genis_max
 				);
-			RotEmirVerEuler (egim, transform.rotation.eulerAngles.y, 0.4f);
+			RotEmirVerEuler (xaci, transform.rotation.eulerAngles.y, 0.4f);
 			bk = true;
 			bk_c = 0.0f;
 			bk_t = 0.5f;
@@ -393,10 +393,10 @@ public class sparrow_sc : MonoBehaviour {
 
 		if (carpma) {
 			carpma = false;
-			float y_, _y;
-			y_ = Random.Range(-30, 30);
-			_y = Random.Range(120, 240);
-			RotEmirVerSagaSolaYukariAsagi(y_, _y, 0.2f);
+			float xaci, yaci;
+			xaci = Random.Range(-30, 30);
+			yaci = Random.Range(120, 240);
+			RotEmirVerSagaSolaYukariAsagi(xaci, yaci, 0.2f);
 			bk = true;
 			bk_c = 0.0f;
 			bk_t = 0.3f;
@@ -404,24 +404,24 @@ public class sparrow_sc : MonoBehaviour {
 		}
 
 		if (pos.x<XZ_MIN2 || pos.z<XZ_MIN2 || pos.x>XZ_MAX2 || pos.z>XZ_MAX2) {
-			float y_ = Random.Range(-30, 30);
-			float _y = Random.Range(120, 240);
-			RotEmirVerSagaSolaYukariAsagi(y_, _y, 0.2f);
+			float xaci = Random.Range(-30, 30);
+			float yaci = Random.Range(120, 240);
+			RotEmirVerSagaSolaYukariAsagi(xaci, yaci, 0.2f);
 			bk = true;
 			bk_c = 0.0f;
 			bk_t = 0.3f;
 			return;
 		} else {
 			if (mode_yilana == 1) {
-				Vector3 forward;
-				forward = pos + transform.TransformDirection(Vector3.forward*0.1f);
-				if (Vector3.Distance(forward, Ana.aaaaBas.transform.position)<Vector3.Distance(pos, Ana.aaaaBas.transform.position)) {
-					float donar_to;
-					float rotkat;
-					donar_to = Ana.aaaaBas.transform.rotation.eulerAngles.y;
-					rotkat = Random.Range(-75, 75);
-					donar_to += rotkat;
-					RotEmirVerEuler(0, donar_to, 0.1f);
+				Vector3 ileri_pos;
+				ileri_pos = pos + transform.TransformDirection(Vector3.forward*0.1f);
+				if (Vector3.Distance(ileri_pos, Ana.aaaaBas.transform.position)<Vector3.Distance(pos, Ana.aaaaBas.transform.position)) {
+					float yaci;
+					float sapma;
+					yaci = Ana.aaaaBas.transform.rotation.eulerAngles.y;
+					sapma = Random.Range(-75, 75);
+					yaci += sapma;
+					RotEmirVerEuler(0, yaci, 0.1f);
 					bk = true;
 					bk_c = 0.0f;
 					bk_t = 0.2f;
@@ -436,14 +436,14 @@ public class sparrow_sc : MonoBehaviour {
 	
 	void RotSerbest() {
 		
-		bool egim_te_bitti_b;
+		bool carpma_tetikle;
 		
-		egim_te_bitti_b = false;
+		carpma_tetikle = false;
 		rot_c += Time.deltaTime;
 		
 		if (pos.x<XZ_MIN || pos.z<XZ_MIN || pos.x>XZ_MAX || pos.z>XZ_MAX) {
 			rot_t = 0.5f;
-			egim_te_bitti_b = true;
+			carpma_tetikle = true;
 		} 
 		
 		if (rot_c > rot_t) {
@@ -454,28 +454,28 @@ public class sparrow_sc : MonoBehaviour {
 				
 				float fark = Vector3.Distance(pos, sonkara_pos);
 				if (fark > 3.0f) {
-					Quaternion q = Quaternion.LookRotation(sonkara_pos - pos);
-					fark = q.eulerAngles.y + Random.Range(-60, 60);
-					q = Quaternion.Euler(q.eulerAngles.x, fark, q.eulerAngles.z);
-					RotEmirVerQuad(q, 0.2f);
+					Quaternion kara_rot = Quaternion.LookRotation(sonkara_pos - pos);
+					fark = kara_rot.eulerAngles.y + Random.Range(-60, 60);
+					kara_rot = Quaternion.Euler(kara_rot.eulerAngles.x, fark, kara_rot.eulerAngles.z);
+					RotEmirVerQuad(kara_rot, 0.2f);
 					return;
 				}
 			}
 			
-			float rot_kat_ = roty_sertlik*10;
-			float dikey;
-			dikey = Random.Range(roty_genis_min, roty_genis_max);
+			float hedef_t = roty_sertlik*10;
+			float yaci;
+			yaci = Random.Range(roty_genis_min, roty_genis_max);
 			if (Ana.Sans(rot_denge_o)) {
-				dikey *= -1;
+				yaci *= -1;
 			}
 			
-			float yatay;
-			yatay = Random.Range(rot_genis_min, rot_genis_max); 
+			float xaci;
+			xaci = Random.Range(rot_genis_min, rot_genis_max); 
 			if (Ana.Sans(0.5f)) {
-				yatay *= -1;
+				xaci *= -1;
 			}
 			
-			RotEmirVerSagaSolaYukariAsagi(yatay, dikey, rot_kat_);
+			RotEmirVerSagaSolaYukariAsagi(xaci, yaci, hedef_t);
 			
 		}
 	}
