@@ -21,28 +21,28 @@ public class levels_scrollwiev_sc : MonoBehaviour
     void OnClick()
     {
       
-        float crx = Ana.lev1pos.x;
-        float cry = Ana.lev1pos.y;
+        float lev1_x = Ana.lev1pos.x;
+        float lev1_y = Ana.lev1pos.y;
 
-        float clx = UICamera.lastWorldPosition.x;
-        float cly = UICamera.lastWorldPosition.y;
+        float tik_x = UICamera.lastWorldPosition.x;
+        float tik_y = UICamera.lastWorldPosition.y;
 
-        float crua = 0.17f;
-        float cruk = 0.4722f;
+        float yari_boy = 0.17f;
+        float aralik = 0.4722f;
 
-        float cme = 1.0f / 360f;
-        float crsx = Ana.uiroot.transform.lossyScale.x;
+        float kok_olcek = 1.0f / 360f;
+        float olcek_x = Ana.uiroot.transform.lossyScale.x;
 
-        float crru = crsx / cme;
+        float oran = olcek_x / kok_olcek;
 
-        crua *= crru;
-        cruk *= crru;
+        yari_boy *= oran;
+        aralik *= oran;
 
         
         int i = 0;
         for (i = 0; i < 20; i++)
         {
-            if (crx - crua + i * cruk < clx && crx + crua + i * cruk > clx && cry - crua < cly && cry + crua > cly)
+            if (lev1_x - yari_boy + i * aralik < tik_x && lev1_x + yari_boy + i * aralik > tik_x && lev1_y - yari_boy < tik_y && lev1_y + yari_boy > tik_y)
             {
                 if (Ana.levs[i].lock_b) break;
 
@@ -60,7 +60,7 @@ public class levels_scrollwiev_sc : MonoBehaviour
 
         for (i = 0; i < 20; i++)
         {
-            if (crx - crua + i * cruk < clx && crx + crua + i * cruk > clx && cry - crua - 3.8f * crua < cly && cry + crua - 3.8f * crua > cly)
+            if (lev1_x - yari_boy + i * aralik < tik_x && lev1_x + yari_boy + i * aralik > tik_x && lev1_y - yari_boy - 3.8f * yari_boy < tik_y && lev1_y + yari_boy - 3.8f * yari_boy > tik_y)
             {
                 if (Ana.levs[39 - i].lock_b) break;
 
