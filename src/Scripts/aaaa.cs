@@ -228,10 +228,10 @@ public class aaaa : MonoBehaviour
             }
 
 	        if(x > aci)transform.Rotate((-spd),0,0);
-	        if(x < -aci)transform.Rotate((-(-spd/1f)),0,0);
+	        if(x < -aci)transform.Rotate(spd,0,0);
 
 	        if(x > aci2)transform.Rotate((-aci2),0,0);
-	        if(x < -aci2)transform.Rotate((-(-aci2/1)),0,0);
+	        if(x < -aci2)transform.Rotate(aci2,0,0);
 	}
 	private void SagaSola(float aci)
 	{
