@@ -1,4 +1,4 @@
-// Jobs 1, 2 and 9 to 13: launch, choosing a level, settings, credits, the dragon shop, store links, saving.
+// The menus: launch, choosing a level, settings, credits, the dragon shop, store links, saving.
 using System.IO;
 using System.Linq;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// Jobs 3 to 8, 14 and 15: a level played through the scene, and the rules the jobs rest on.
+// Play: a level played through the scene, and the rules that play rests on.
 using System.IO;
 using System.Linq;
 using UnityEngine;
