@@ -14,22 +14,22 @@ public class MenuMono : MonoBehaviour
 		
 		c = 0;
 		
-		string xx="v";
+		string lev_ad="v";
 		int ix=0;
 		
 		Ana.lev_go=new GameObject[40];
 		for(ix=0;ix<40;ix++){
-			int ax = ix+1;
-			if(ax<10){
-				xx="v00"+ax.ToString();
+			int lev_no = ix+1;
+			if(lev_no<10){
+				lev_ad="v00"+lev_no.ToString();
 			}
-			else if(ax<100){
-				xx="v0"+ax.ToString();
+			else if(lev_no<100){
+				lev_ad="v0"+lev_no.ToString();
 			}
 			else{
-				xx="v"+ax.ToString();
+				lev_ad="v"+lev_no.ToString();
 			}
-			Ana.lev_go[ix] = GameObject.Find(xx);
+			Ana.lev_go[ix] = GameObject.Find(lev_ad);
 		}
 		
 		

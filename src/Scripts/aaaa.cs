@@ -671,18 +671,18 @@ public class aaaa : MonoBehaviour
                 hh = Screen.height;
                 ww = Screen.width;
 
-                var aa = hh/ww;
-                var bb = 9.0f/16.0f;
-                var cc = bb/aa;
+                var ekran_oran = hh/ww;
+                var tasarim_oran = 9.0f/16.0f;
+                var oran = tasarim_oran/ekran_oran;
 
-                if(aa <= bb)
+                if(ekran_oran <= tasarim_oran)
                 {
-                    ww = 1280*cc;
+                    ww = 1280*oran;
                     hh = 720;
                 }
                 else
                 {
-                    hh = 720*1.0f/cc;
+                    hh = 720*1.0f/oran;
                     ww = 1280;
                 }
 
@@ -701,18 +701,18 @@ public class aaaa : MonoBehaviour
                 hh = Screen.height;
                 ww = Screen.width;
 
-                var aa = hh / ww;
-                var bb = 9.0f / 16.0f;
-                var cc = bb / aa;
+                var ekran_oran = hh / ww;
+                var tasarim_oran = 9.0f / 16.0f;
+                var oran = tasarim_oran / ekran_oran;
 
-                if (aa <= bb)
+                if (ekran_oran <= tasarim_oran)
                 {
-                    ww = 1280 * cc;
+                    ww = 1280 * oran;
                     hh = 720;
                 }
                 else
                 {
-                    hh = 720 * 1.0f / cc;
+                    hh = 720 * 1.0f / oran;
                     ww = 1280;
                 }
 
