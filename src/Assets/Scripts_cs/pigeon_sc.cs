@@ -760,7 +760,7 @@ public class pigeon_sc : MonoBehaviour
     void Imp(uint lev_av_no)
     {
         uint lev_no = lev_av_no / 1000;
-        uint av_no = lev_av_no - (lev_no * 1000);
+        uint av_no = lev_av_no % 1000;
         if (Ana.levs[lev_no].avlar[av_no].renk == 2 || Ana.levs[lev_no].avlar[av_no].renk == 3)
         {
             beyaz_b = true;
