@@ -489,7 +489,7 @@ public class eagle_sc : MonoBehaviour {
 			}	else	if(!animation.IsPlaying(an0)){
 				animation.CrossFade(an0, 0.05f);
 			}
-		} else	if(transform.rotation.eulerAngles.x > 1  &&  !rot_sureci_b  &&  mode_yilana != 1  &&  mode_yilana != 2){
+		} else	if(Ana.Aci180(transform.rotation.eulerAngles.x) > 1  &&  !rot_sureci_b  &&  mode_yilana != 1  &&  mode_yilana != 2){
 			animation[an2].speed = 	hiz * 0.2f;
 			if(!animation.IsPlaying(an2)){
 				animation.CrossFade(an2, 0.05f);

@@ -591,7 +591,7 @@ public class pigeon_sc : MonoBehaviour
         else //HAREKET
         {
             bool glide_b = false;
-            if (this.transform.rotation.eulerAngles.x > 1f && !rot_sureci_b)
+            if (Ana.Aci180(this.transform.rotation.eulerAngles.x) > 1f && !rot_sureci_b)
             {
                 if (mode_yilana == 0 || mode_yilana == 3)
                 {

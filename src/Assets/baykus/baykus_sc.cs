@@ -663,7 +663,7 @@ public class baykus_sc : MonoBehaviour
 			animation.CrossFade(an0, 0.05f);
 			}
 		}
-		}else if(transform.rotation.eulerAngles.x > 1 && rot_sureci_b == false && mode_yilana != 1 && mode_yilana != 2)
+		}else if(Ana.Aci180(transform.rotation.eulerAngles.x) > 1 && rot_sureci_b == false && mode_yilana != 1 && mode_yilana != 2)
 		{
 			animation[an2].speed = hiz * 0.2f;
 			if(animation.IsPlaying(an2) == false)

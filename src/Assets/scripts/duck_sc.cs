@@ -512,7 +512,7 @@ public class duck_sc : MonoBehaviour {
 					animation.CrossFade(an4, 0.1f);
 				}
 			}else{
-				if(transform.rotation.eulerAngles.x>1 && rot_sureci_b==false && mode_yilana!=1 && mode_yilana!=2){
+				if(Ana.Aci180(transform.rotation.eulerAngles.x)>1 && rot_sureci_b==false && mode_yilana!=1 && mode_yilana!=2){
 					animation[an2].speed = hiz*0.2f;
 					if(animation.IsPlaying(an2)==false){
 						animation.CrossFade(an2, 0.05f);

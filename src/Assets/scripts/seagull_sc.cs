@@ -648,7 +648,7 @@ public class seagull_sc : MonoBehaviour {
 					animation.CrossFade (an0,0.05f);
 				}
 			}
-		} else if (transform.rotation.eulerAngles.x > 1 && !rot_sureci_b && mode_yilana != 1 && mode_yilana != 2) {
+		} else if (Ana.Aci180(transform.rotation.eulerAngles.x) > 1 && !rot_sureci_b && mode_yilana != 1 && mode_yilana != 2) {
 			animation[an2].speed = hiz*0.2f;
 			if (!animation.IsPlaying(an2)) {
 				animation.CrossFade (an2,0.05f);

@@ -667,7 +667,7 @@ public class sparrow_sc : MonoBehaviour {
 			}
 			return;
 		} else {
-			if (transform.rotation.eulerAngles.x > 1.0f && !rot_sureci_b && mode_yilana != 1 && mode_yilana != 2) {
+			if (Ana.Aci180(transform.rotation.eulerAngles.x) > 1.0f && !rot_sureci_b && mode_yilana != 1 && mode_yilana != 2) {
 				animation[an2].speed = hiz*0.2f;
 				if (!animation.IsPlaying(an2))
 					animation.CrossFade(an2, 0.05f);
