@@ -689,9 +689,9 @@ private static Vector3 PosRandomOz()
     y = vv.y +t.SampleHeight(vv);
     
     dolu = false;
-    if (l_yer.Count > 0)
+    for (int i = 0; i < l_yer.Count; i++)
     {
-        if (Mathf.Abs(l_yer[0].x - x) < 9) { if (Mathf.Abs(l_yer[0].y - z) < 9) {	Debug.Log(l_yer.Count.ToString());dolu = true; } }
+        if (Mathf.Abs(l_yer[i].x - x) < 9) { if (Mathf.Abs(l_yer[i].y - z) < 9) {	Debug.Log(l_yer.Count.ToString());dolu = true; } }
     }
     } while (dolu);
     
@@ -715,9 +715,9 @@ private static Vector3 PosRandom()
     y = vv.y +t.SampleHeight(vv);
     
     dolu = false;
-    if (l_yer.Count > 0)
+    for (int i = 0; i < l_yer.Count; i++)
     {
-        if (Mathf.Abs(l_yer[0].x - x) < 9) { if (Mathf.Abs(l_yer[0].y - z) < 9) {	dolu = true; } }
+        if (Mathf.Abs(l_yer[i].x - x) < 9) { if (Mathf.Abs(l_yer[i].y - z) < 9) {	dolu = true; } }
     }
     } while (dolu);
     
@@ -876,7 +876,7 @@ private static Vector3 PosRandomX(GameObject go)
     Vector3 vv1=new Vector3(xp,su_y - TX,zp);ypm = vv1.y +t.SampleHeight(vv1);
     xp = x - go.transform.lossyScale.x/2; zp = z - go.transform.lossyScale.z/2;
     Vector3 vv2=new Vector3(xp,su_y - TX,zp);ypa = vv2.y +t.SampleHeight(vv2);
-    Vector3 vv3=new Vector3(xp,su_y - TX,zp);ypi = vv3.y +t.SampleHeight(vv3);
+    Vector3 vv3=new Vector3(x,su_y - TX,z);ypi = vv3.y +t.SampleHeight(vv3);
     
     if (ypm < ypa) { y = ypm; } else { y = ypa; } if (ypi < y) { y = ypi; } y=y-0.2f;
     y = ypi - 0.05f;
