@@ -17,23 +17,27 @@ public class Game
 		string[] w = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 		if (w.Length == 0) return Show();
 		string error = null;
-		switch (w[0])
+		try
 		{
-			case "quit": return null;
-			case "show": return Show();
-			case "wait": Frames(w.Length > 1 ? int.Parse(w[1]) : 1); return Show();
-			case "key": Input.SetKey(Arg(w, 1), true); break;
-			case "unkey": Input.SetKey(Arg(w, 1), false); break;
-			case "tilt":
-				Input.acceleration = new Vector3(Num(Arg(w, 1)), 0, 0);
-				Input.accelerationEventCount = 1;
-				break;
-			default:
-				GameObject go = GameObject.Find(Arg(w, 1));
-				if (go == null) { error = "nothing named '" + Arg(w, 1) + "' on the screen"; break; }
-				error = OnObject(go, w);
-				break;
+			switch (w[0])
+			{
+				case "quit": return null;
+				case "show": return Show();
+				case "wait": Frames(w.Length > 1 ? int.Parse(w[1]) : 1); return Show();
+				case "key": Input.SetKey(Arg(w, 1), true); break;
+				case "unkey": Input.SetKey(Arg(w, 1), false); break;
+				case "tilt":
+					Input.acceleration = new Vector3(Num(Arg(w, 1)), 0, 0);
+					Input.accelerationEventCount = 1;
+					break;
+				default:
+					GameObject go = GameObject.Find(Arg(w, 1));
+					if (go == null) { error = "nothing named '" + Arg(w, 1) + "' on the screen"; break; }
+					error = OnObject(go, w);
+					break;
+			}
 		}
+		catch (FormatException) { error = "'" + line.Trim() + "' has no number where one is needed"; }
 		Frames(1);
 		return (error != null ? "! " + error + "\n" : "") + Show();
 	}
